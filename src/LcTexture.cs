@@ -1,0 +1,18 @@
+using UnityEngine;
+using Main.Localize;
+
+/// <summary>
+/// Has no behaviour of its own.
+/// </summary>
+public class LcTexture : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+    // Update is called once per frame
+    void Update()
+    {
+	
+    }
+}
