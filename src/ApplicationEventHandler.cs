@@ -38,7 +38,7 @@ public class ApplicationEventHandler : MonoBehaviour
     }
 
     StringBuilder tempStrBuilder = new StringBuilder();
-    string lastError = "";
+    string lastError = null;
 
     void _OnLogError(string condition, string stackTrace, LogType type)
     {
@@ -56,7 +56,7 @@ public class ApplicationEventHandler : MonoBehaviour
             }
 
             // repeat occur
-            if (lastError.Equals(stackTrace))
+            if ((condition + stackTrace).Equals(lastError))
             {
                 return;
             }
@@ -72,7 +72,7 @@ public class ApplicationEventHandler : MonoBehaviour
             FileTool.WriteAllText(AssetConst.localCacheURI + "errorLog", logDate, true, null);
 
             ++errorNum;
-            // On the ninth new error, the builder restarts holding only the previous trace, so it
+            // On the ninth new error, the builder restarts holding only the previous error, so it
             // stays small.
             if (errorNum > 8)
             {
@@ -85,7 +85,7 @@ public class ApplicationEventHandler : MonoBehaviour
             // The newest error goes first.
             strBuilder.Insert(0, info);
 
-            lastError = stackTrace;
+            lastError = condition + stackTrace;
         }
     }
 

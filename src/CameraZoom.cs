@@ -1,12 +1,8 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Net.Packets;
 using Common.Utils;
-using Common.Invocation;
-using Common.Protocol;
 
 using GameFramework;
-using Net.Codes;
 
 /// <summary>
 /// Only one instance may exist; a second Awake throws. Zoom angle, distance and lens rotation are
@@ -100,8 +96,51 @@ public class CameraZoom : MonoBehaviour
         
     }
 
+    /// <summary>
+    /// Two touches: both sliding sideways the same way turn the lens by the move of their midpoint;
+    /// anything else zooms by the change of the gap between them. A gesture that starts over the UI
+    /// is left to the UI until the fingers lift.
+    /// </summary>
     void Update()
     {
+        if (Input.touchCount != 2)
+        {
+            if (!cleared)
+            {
+                Clear();
+            }
+            return;
+        }
+        Touch touch1 = Input.GetTouch(0);
+        Touch touch2 = Input.GetTouch(1);
+        point1 = touch1.position;
+        point2 = touch2.position;
+        float mag = Vector3.Distance(point1, point2);
+        float x = (point1.x + point2.x) * 0.5f;
+        if (cleared)
+        {
+            cleared = false;
+            _overUI = UICamera.hoveredObject != null;
+            _lastMag = mag;
+            _rotationPosX = x;
+            return;
+        }
+        if (_overUI || (touch1.phase != TouchPhase.Moved && touch2.phase != TouchPhase.Moved))
+        {
+            return;
+        }
+        _rotateTouch1 = Mathf.Abs(touch1.deltaPosition.x) > Mathf.Abs(touch1.deltaPosition.y);
+        _rotateTouch2 = Mathf.Abs(touch2.deltaPosition.x) > Mathf.Abs(touch2.deltaPosition.y);
+        if (_rotateTouch1 && _rotateTouch2 && touch1.deltaPosition.x * touch2.deltaPosition.x > 0f)
+        {
+            UpdateRotation(x);
+            _lastMag = mag;
+        }
+        else
+        {
+            UpdateZoom(mag);
+            _rotationPosX = x;
+        }
     }
 
     private void UpdateZoom(float mag)

@@ -3,9 +3,751 @@ using UnityEngine;
 
 public partial class DelegateFactory
 {
+	public System.Action System_Action(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_Event get = new System_Action_Event(func);
+                System.Action ret = new System.Action(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_Event get = new System_Action_Event(func,self);
+                System.Action ret = new System.Action(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return () => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action), L, pos);
+    }
+	
+	void Push_System_Action(IntPtr L, System.Action o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_Events_UnityAction_Event get = new UnityEngine_Events_UnityAction_Event(func);
+                UnityEngine.Events.UnityAction ret = new UnityEngine.Events.UnityAction(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_Events_UnityAction_Event get = new UnityEngine_Events_UnityAction_Event(func,self);
+                UnityEngine.Events.UnityAction ret = new UnityEngine.Events.UnityAction(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return () => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_Events_UnityAction(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction), L, pos);
+    }
+	
+	void Push_UnityEngine_Events_UnityAction(IntPtr L, UnityEngine.Events.UnityAction o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Predicate<System.Int32> System_Predicate_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Predicate_int_Event get = new System_Predicate_int_Event(func);
+                System.Predicate<System.Int32> ret = new System.Predicate<System.Int32>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Predicate_int_Event get = new System_Predicate_int_Event(func,self);
+                System.Predicate<System.Int32> ret = new System.Predicate<System.Int32>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+ 
+				return false;
+			};
+		}
+	}
+	
+	bool Check_System_Predicate_int(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Predicate<System.Int32>), L, pos);
+    }
+	
+	void Push_System_Predicate_int(IntPtr L, System.Predicate<System.Int32> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<System.Int32> System_Action_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_int_Event get = new System_Action_int_Event(func);
+                System.Action<System.Int32> ret = new System.Action<System.Int32>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_int_Event get = new System_Action_int_Event(func,self);
+                System.Action<System.Int32> ret = new System.Action<System.Int32>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_int(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<System.Int32>), L, pos);
+    }
+	
+	void Push_System_Action_int(IntPtr L, System.Action<System.Int32> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Comparison<System.Int32> System_Comparison_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Comparison_int_Event get = new System_Comparison_int_Event(func);
+                System.Comparison<System.Int32> ret = new System.Comparison<System.Int32>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Comparison_int_Event get = new System_Comparison_int_Event(func,self);
+                System.Comparison<System.Int32> ret = new System.Comparison<System.Int32>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1) => 
+			{
+ 
+				return 0;
+			};
+		}
+	}
+	
+	bool Check_System_Comparison_int(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Comparison<System.Int32>), L, pos);
+    }
+	
+	void Push_System_Comparison_int(IntPtr L, System.Comparison<System.Int32> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Func<System.Int32,System.Int32> System_Func_int_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Func_int_int_Event get = new System_Func_int_int_Event(func);
+                System.Func<System.Int32,System.Int32> ret = new System.Func<System.Int32,System.Int32>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Func_int_int_Event get = new System_Func_int_int_Event(func,self);
+                System.Func<System.Int32,System.Int32> ret = new System.Func<System.Int32,System.Int32>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+ 
+				return 0;
+			};
+		}
+	}
+	
+	bool Check_System_Func_int_int(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Func<System.Int32,System.Int32>), L, pos);
+    }
+	
+	void Push_System_Func_int_int(IntPtr L, System.Func<System.Int32,System.Int32> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_Camera_CameraCallback_Event get = new UnityEngine_Camera_CameraCallback_Event(func);
+                UnityEngine.Camera.CameraCallback ret = new UnityEngine.Camera.CameraCallback(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_Camera_CameraCallback_Event get = new UnityEngine_Camera_CameraCallback_Event(func,self);
+                UnityEngine.Camera.CameraCallback ret = new UnityEngine.Camera.CameraCallback(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_Camera_CameraCallback(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.Camera.CameraCallback), L, pos);
+    }
+	
+	void Push_UnityEngine_Camera_CameraCallback(IntPtr L, UnityEngine.Camera.CameraCallback o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_Application_AdvertisingIdentifierCallback_Event get = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func);
+                UnityEngine.Application.AdvertisingIdentifierCallback ret = new UnityEngine.Application.AdvertisingIdentifierCallback(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_Application_AdvertisingIdentifierCallback_Event get = new UnityEngine_Application_AdvertisingIdentifierCallback_Event(func,self);
+                UnityEngine.Application.AdvertisingIdentifierCallback ret = new UnityEngine.Application.AdvertisingIdentifierCallback(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1,param2) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), L, pos);
+    }
+	
+	void Push_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, UnityEngine.Application.AdvertisingIdentifierCallback o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_Application_LowMemoryCallback_Event get = new UnityEngine_Application_LowMemoryCallback_Event(func);
+                UnityEngine.Application.LowMemoryCallback ret = new UnityEngine.Application.LowMemoryCallback(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_Application_LowMemoryCallback_Event get = new UnityEngine_Application_LowMemoryCallback_Event(func,self);
+                UnityEngine.Application.LowMemoryCallback ret = new UnityEngine.Application.LowMemoryCallback(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return () => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_Application_LowMemoryCallback(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LowMemoryCallback), L, pos);
+    }
+	
+	void Push_UnityEngine_Application_LowMemoryCallback(IntPtr L, UnityEngine.Application.LowMemoryCallback o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_Application_LogCallback_Event get = new UnityEngine_Application_LogCallback_Event(func);
+                UnityEngine.Application.LogCallback ret = new UnityEngine.Application.LogCallback(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_Application_LogCallback_Event get = new UnityEngine_Application_LogCallback_Event(func,self);
+                UnityEngine.Application.LogCallback ret = new UnityEngine.Application.LogCallback(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1,param2) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_Application_LogCallback(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LogCallback), L, pos);
+    }
+	
+	void Push_UnityEngine_Application_LogCallback(IntPtr L, UnityEngine.Application.LogCallback o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<System.Boolean> System_Action_bool(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_bool_Event get = new System_Action_bool_Event(func);
+                System.Action<System.Boolean> ret = new System.Action<System.Boolean>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_bool_Event get = new System_Action_bool_Event(func,self);
+                System.Action<System.Boolean> ret = new System.Action<System.Boolean>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_bool(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<System.Boolean>), L, pos);
+    }
+	
+	void Push_System_Action_bool(IntPtr L, System.Action<System.Boolean> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<System.String> System_Action_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_string_Event get = new System_Action_string_Event(func);
+                System.Action<System.String> ret = new System.Action<System.String>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_string_Event get = new System_Action_string_Event(func,self);
+                System.Action<System.String> ret = new System.Action<System.String>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_string(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<System.String>), L, pos);
+    }
+	
+	void Push_System_Action_string(IntPtr L, System.Action<System.String> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Func<System.Boolean> System_Func_bool(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Func_bool_Event get = new System_Func_bool_Event(func);
+                System.Func<System.Boolean> ret = new System.Func<System.Boolean>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Func_bool_Event get = new System_Func_bool_Event(func,self);
+                System.Func<System.Boolean> ret = new System.Func<System.Boolean>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return () => 
+			{
+ 
+				return false;
+			};
+		}
+	}
+	
+	bool Check_System_Func_bool(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Func<System.Boolean>), L, pos);
+    }
+	
+	void Push_System_Func_bool(IntPtr L, System.Func<System.Boolean> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>> System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair_Event get = new System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair_Event(func);
+                System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>> ret = new System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair_Event get = new System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair_Event(func,self);
+                System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>> ret = new System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>>), L, pos);
+    }
+	
+	void Push_System_Action_UnityEngine_PhysicsScene_Unity_Collections_NativeArray_UnityEngine_ModifiableContactPair(IntPtr L, System.Action<UnityEngine.PhysicsScene,Unity.Collections.NativeArray<UnityEngine.ModifiableContactPair>> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_AudioClip_PCMReaderCallback_Event get = new UnityEngine_AudioClip_PCMReaderCallback_Event(func);
+                UnityEngine.AudioClip.PCMReaderCallback ret = new UnityEngine.AudioClip.PCMReaderCallback(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_AudioClip_PCMReaderCallback_Event get = new UnityEngine_AudioClip_PCMReaderCallback_Event(func,self);
+                UnityEngine.AudioClip.PCMReaderCallback ret = new UnityEngine.AudioClip.PCMReaderCallback(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMReaderCallback), L, pos);
+    }
+	
+	void Push_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, UnityEngine.AudioClip.PCMReaderCallback o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				UnityEngine_AudioClip_PCMSetPositionCallback_Event get = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func);
+                UnityEngine.AudioClip.PCMSetPositionCallback ret = new UnityEngine.AudioClip.PCMSetPositionCallback(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				UnityEngine_AudioClip_PCMSetPositionCallback_Event get = new UnityEngine_AudioClip_PCMSetPositionCallback_Event(func,self);
+                UnityEngine.AudioClip.PCMSetPositionCallback ret = new UnityEngine.AudioClip.PCMSetPositionCallback(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMSetPositionCallback), L, pos);
+    }
+	
+	void Push_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, UnityEngine.AudioClip.PCMSetPositionCallback o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<UnityEngine.AsyncOperation> System_Action_UnityEngine_AsyncOperation(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_UnityEngine_AsyncOperation_Event get = new System_Action_UnityEngine_AsyncOperation_Event(func);
+                System.Action<UnityEngine.AsyncOperation> ret = new System.Action<UnityEngine.AsyncOperation>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_UnityEngine_AsyncOperation_Event get = new System_Action_UnityEngine_AsyncOperation_Event(func,self);
+                System.Action<UnityEngine.AsyncOperation> ret = new System.Action<UnityEngine.AsyncOperation>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_UnityEngine_AsyncOperation(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<UnityEngine.AsyncOperation>), L, pos);
+    }
+	
+	void Push_System_Action_UnityEngine_AsyncOperation(IntPtr L, System.Action<UnityEngine.AsyncOperation> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<System.Boolean,System.String> System_Action_bool_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_bool_string_Event get = new System_Action_bool_string_Event(func);
+                System.Action<System.Boolean,System.String> ret = new System.Action<System.Boolean,System.String>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_bool_string_Event get = new System_Action_bool_string_Event(func,self);
+                System.Action<System.Boolean,System.String> ret = new System.Action<System.Boolean,System.String>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_bool_string(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<System.Boolean,System.String>), L, pos);
+    }
+	
+	void Push_System_Action_bool_string(IntPtr L, System.Action<System.Boolean,System.String> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<System.Int32,System.String> System_Action_int_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_int_string_Event get = new System_Action_int_string_Event(func);
+                System.Action<System.Int32,System.String> ret = new System.Action<System.Int32,System.String>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_int_string_Event get = new System_Action_int_string_Event(func,self);
+                System.Action<System.Int32,System.String> ret = new System.Action<System.Int32,System.String>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_int_string(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<System.Int32,System.String>), L, pos);
+    }
+	
+	void Push_System_Action_int_string(IntPtr L, System.Action<System.Int32,System.String> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public System.Action<System.Int32,System.Int64,System.Int64,System.Double> System_Action_int_long_long_double(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func != null)
+		{
+			if (!flag)
+			{
+				System_Action_int_long_long_double_Event get = new System_Action_int_long_long_double_Event(func);
+                System.Action<System.Int32,System.Int64,System.Int64,System.Double> ret = new System.Action<System.Int32,System.Int64,System.Int64,System.Double>(get.Call);
+				get.method = ret.Method;
+				return ret;
+			}
+			else
+			{
+				System_Action_int_long_long_double_Event get = new System_Action_int_long_long_double_Event(func,self);
+                System.Action<System.Int32,System.Int64,System.Int64,System.Double> ret = new System.Action<System.Int32,System.Int64,System.Int64,System.Double>(get.CallWithSelf);
+				get.method = ret.Method;
+				return ret;
+			}
+		}
+		else
+		{
+			return (param0,param1,param2,param3) => 
+			{
+			};
+		}
+	}
+	
+	bool Check_System_Action_int_long_long_double(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<System.Int32,System.Int64,System.Int64,System.Double>), L, pos);
+    }
+	
     /// <summary>
-    /// Pushes an Action&lt;int,long,long,double&gt; onto the Lua stack at L. It has no factory or
-    /// Check counterpart here, so only the push direction is covered for this type.
+    /// Pushes an Action&lt;int,long,long,double&gt; onto the Lua stack at L.
     /// </summary>
     void Push_System_Action_int_long_long_double(IntPtr L, System.Action<System.Int32,System.Int64,System.Int64,System.Double> o)
 	{

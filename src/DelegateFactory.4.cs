@@ -695,4 +695,531 @@ public partial class DelegateFactory
 	{
 		LuaInterface.ToLua.Push(L, o);
 	}
+
+	public DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<long>(() => { return default(System.Int64); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_long_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_long_Event(func);
+			DG.Tweening.Core.DOGetter<System.Int64> d = new DG.Tweening.Core.DOGetter<long>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<long>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_long_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_long_Event(func, self);
+		DG.Tweening.Core.DOGetter<System.Int64> d_r_ = new DG.Tweening.Core.DOGetter<long>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<long>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_long(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<long>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_long(IntPtr L, DG.Tweening.Core.DOGetter<System.Int64> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<long>((long param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_long_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_long_Event(func);
+			DG.Tweening.Core.DOSetter<System.Int64> d = new DG.Tweening.Core.DOSetter<long>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<long>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_long_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_long_Event(func, self);
+		DG.Tweening.Core.DOSetter<System.Int64> d_r_ = new DG.Tweening.Core.DOSetter<long>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<long>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_long(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<long>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_long(IntPtr L, DG.Tweening.Core.DOSetter<System.Int64> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<ulong>(() => { return default(System.UInt64); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event(func);
+			DG.Tweening.Core.DOGetter<System.UInt64> d = new DG.Tweening.Core.DOGetter<ulong>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<ulong>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event(func, self);
+		DG.Tweening.Core.DOGetter<System.UInt64> d_r_ = new DG.Tweening.Core.DOGetter<ulong>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<ulong>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_ulong(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<ulong>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_ulong(IntPtr L, DG.Tweening.Core.DOGetter<System.UInt64> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<ulong>((ulong param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event(func);
+			DG.Tweening.Core.DOSetter<System.UInt64> d = new DG.Tweening.Core.DOSetter<ulong>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<ulong>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event(func, self);
+		DG.Tweening.Core.DOSetter<System.UInt64> d_r_ = new DG.Tweening.Core.DOSetter<ulong>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<ulong>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_ulong(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<ulong>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_ulong(IntPtr L, DG.Tweening.Core.DOSetter<System.UInt64> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<string> DG_Tweening_Core_DOGetter_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<string>(() => { return default(System.String); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_string_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_string_Event(func);
+			DG.Tweening.Core.DOGetter<System.String> d = new DG.Tweening.Core.DOGetter<string>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<string>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_string_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_string_Event(func, self);
+		DG.Tweening.Core.DOGetter<System.String> d_r_ = new DG.Tweening.Core.DOGetter<string>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<string>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_string(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<string>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_string(IntPtr L, DG.Tweening.Core.DOGetter<System.String> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<string> DG_Tweening_Core_DOSetter_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<string>((string param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_string_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_string_Event(func);
+			DG.Tweening.Core.DOSetter<System.String> d = new DG.Tweening.Core.DOSetter<string>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<string>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_string_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_string_Event(func, self);
+		DG.Tweening.Core.DOSetter<System.String> d_r_ = new DG.Tweening.Core.DOSetter<string>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<string>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_string(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<string>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_string(IntPtr L, DG.Tweening.Core.DOSetter<System.String> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<UnityEngine.Vector2> DG_Tweening_Core_DOGetter_UnityEngine_Vector2(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<UnityEngine.Vector2>(() => { return default(UnityEngine.Vector2); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(func);
+			DG.Tweening.Core.DOGetter<UnityEngine.Vector2> d = new DG.Tweening.Core.DOGetter<UnityEngine.Vector2>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<UnityEngine.Vector2>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(func, self);
+		DG.Tweening.Core.DOGetter<UnityEngine.Vector2> d_r_ = new DG.Tweening.Core.DOGetter<UnityEngine.Vector2>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<UnityEngine.Vector2>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Vector2(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector2>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector2(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector2> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<UnityEngine.Vector2> DG_Tweening_Core_DOSetter_UnityEngine_Vector2(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<UnityEngine.Vector2>((UnityEngine.Vector2 param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(func);
+			DG.Tweening.Core.DOSetter<UnityEngine.Vector2> d = new DG.Tweening.Core.DOSetter<UnityEngine.Vector2>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<UnityEngine.Vector2>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(func, self);
+		DG.Tweening.Core.DOSetter<UnityEngine.Vector2> d_r_ = new DG.Tweening.Core.DOSetter<UnityEngine.Vector2>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<UnityEngine.Vector2>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Vector2(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector2>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector2(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector2> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<UnityEngine.Vector3>(() => { return default(UnityEngine.Vector3); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(func);
+			DG.Tweening.Core.DOGetter<UnityEngine.Vector3> d = new DG.Tweening.Core.DOGetter<UnityEngine.Vector3>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<UnityEngine.Vector3>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(func, self);
+		DG.Tweening.Core.DOGetter<UnityEngine.Vector3> d_r_ = new DG.Tweening.Core.DOGetter<UnityEngine.Vector3>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<UnityEngine.Vector3>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Vector3(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector3>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector3(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector3> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<UnityEngine.Vector3>((UnityEngine.Vector3 param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(func);
+			DG.Tweening.Core.DOSetter<UnityEngine.Vector3> d = new DG.Tweening.Core.DOSetter<UnityEngine.Vector3>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<UnityEngine.Vector3>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(func, self);
+		DG.Tweening.Core.DOSetter<UnityEngine.Vector3> d_r_ = new DG.Tweening.Core.DOSetter<UnityEngine.Vector3>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<UnityEngine.Vector3>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Vector3(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector3>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector3(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector3> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<UnityEngine.Vector4> DG_Tweening_Core_DOGetter_UnityEngine_Vector4(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<UnityEngine.Vector4>(() => { return default(UnityEngine.Vector4); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(func);
+			DG.Tweening.Core.DOGetter<UnityEngine.Vector4> d = new DG.Tweening.Core.DOGetter<UnityEngine.Vector4>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<UnityEngine.Vector4>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(func, self);
+		DG.Tweening.Core.DOGetter<UnityEngine.Vector4> d_r_ = new DG.Tweening.Core.DOGetter<UnityEngine.Vector4>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<UnityEngine.Vector4>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Vector4(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector4>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector4(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector4> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<UnityEngine.Vector4> DG_Tweening_Core_DOSetter_UnityEngine_Vector4(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>((UnityEngine.Vector4 param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func);
+			DG.Tweening.Core.DOSetter<UnityEngine.Vector4> d = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<UnityEngine.Vector4>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func, self);
+		DG.Tweening.Core.DOSetter<UnityEngine.Vector4> d_r_ = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<UnityEngine.Vector4>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Vector4(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector4>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector4(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector4> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(() => { return default(UnityEngine.Quaternion); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func);
+			DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> d = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func, self);
+		DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> d_r_ = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>((UnityEngine.Quaternion param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func);
+			DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> d = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func, self);
+		DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> d_r_ = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<UnityEngine.Color> DG_Tweening_Core_DOGetter_UnityEngine_Color(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<UnityEngine.Color>(() => { return default(UnityEngine.Color); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func);
+			DG.Tweening.Core.DOGetter<UnityEngine.Color> d = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<UnityEngine.Color>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func, self);
+		DG.Tweening.Core.DOGetter<UnityEngine.Color> d_r_ = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<UnityEngine.Color>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Color(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Color>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Color(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Color> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOSetter<UnityEngine.Color> DG_Tweening_Core_DOSetter_UnityEngine_Color(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOSetter<UnityEngine.Color>((UnityEngine.Color param0 ) => { });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func);
+			DG.Tweening.Core.DOSetter<UnityEngine.Color> d = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOSetter<UnityEngine.Color>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func, self);
+		DG.Tweening.Core.DOSetter<UnityEngine.Color> d_r_ = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOSetter<UnityEngine.Color>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOSetter_UnityEngine_Color(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Color>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Color(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Color> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
+
+	public DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			return new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(() => { return default(UnityEngine.Rect); });
+		}
+
+		if (flag == false)
+		{
+			DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func);
+			DG.Tweening.Core.DOGetter<UnityEngine.Rect> d = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(target.Call);
+			target.method = d.Method;
+			return d as DG.Tweening.Core.DOGetter<UnityEngine.Rect>;
+		}
+
+		DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target_r_ = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func, self);
+		DG.Tweening.Core.DOGetter<UnityEngine.Rect> d_r_ = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(target_r_.CallWithSelf);
+		target_r_.method = d_r_.Method;
+		return d_r_ as DG.Tweening.Core.DOGetter<UnityEngine.Rect>;
+	}
+
+	private bool Check_DG_Tweening_Core_DOGetter_UnityEngine_Rect(IntPtr L, int pos)
+	{
+		return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Rect>), L, pos);
+	}
+
+	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Rect(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Rect> o)
+	{
+		LuaInterface.ToLua.Push(L, o);
+	}
 }

@@ -4,15 +4,6 @@ using UnityEngine;
 using DG;
 using DG.Tweening;
 using System.Collections.Generic;
-using BestHTTP;
-using BestHTTP.Cookies;
-using BestHTTP.SecureProtocol;
-using BestHTTP.SecureProtocol.Org.BouncyCastle.Asn1;
-using BestHTTP.SecureProtocol.Org.BouncyCastle.Asn1.Cms;
-using BestHTTP.SecureProtocol.Org.BouncyCastle.Asn1.Crmf;
-using BestHTTP.SecureProtocol.Org.BouncyCastle.Asn1.X509;
-using BestHTTP.SecureProtocol.Org.BouncyCastle.Utilities.Collections;
-using BestHTTP.PlatformSupport.Memory;
 using UnityEngine.Events;
 using GameFramework;
 
@@ -764,8 +755,8 @@ public partial class DelegateFactory
     private partial class UnityEngine_Camera_CameraCallback_Event : LuaDelegate
     {
         /// <summary>
-        /// This wrapper only has the constructor without self. Any self binding or call methods for
-        /// it must come from another part of this partial class.
+        /// This part has only the constructor without self. The self constructor and the call
+        /// methods are in the other part of this partial class, in DelegateFactory.6.cs.
         /// </summary>
         public UnityEngine_Camera_CameraCallback_Event(LuaFunction func) : base(func) { }
     }

@@ -5,7 +5,6 @@ using UnityEngine;
 
 using Common.Utils;
 using GameFramework;
-using Common.Invocation;
 
 /// <summary>
 /// Downloads banned-word patterns from a URL; TickManager polls it until the request finishes, then
@@ -56,7 +55,7 @@ public class ForbidString: Tick
                 if(tmpIndex > -1)
                 {
                     string tmpStr1 = tmpStr.Substring(tmpIndex + 1, tmpStr.Length - (tmpIndex + 1));
-                    forbidArray[i] = new Regex(tmpStr1);
+                    try { forbidArray[i] = new Regex(tmpStr1); } catch (ArgumentException e) { Debug.LogError("ForbidString bad pattern: " + tmpStr + " " + e.Message); }
 
                 }
             }

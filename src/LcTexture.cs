@@ -1,5 +1,4 @@
 using UnityEngine;
-using Main.Localize;
 
 /// <summary>
 /// Has no behaviour of its own.

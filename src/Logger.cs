@@ -188,6 +188,7 @@ public class Logger : MonoBehaviour
     void Awake()
     {
         InitLog();
+        Application.logMessageReceived += HandleLog;
     }
 
     StringBuilder _ts = new StringBuilder();

@@ -1,5 +1,7 @@
 using UnityEngine;
 
+namespace GameFramework;
+
 /// <summary>
 /// 游戏入口LuaClient扩展
 /// </summary>
@@ -21,9 +23,9 @@ public class LuaClientExtend : LuaClient {
         var instance = LuaClient.Instance;
         if (null != instance)
         {
-            LuaClient.Instance = null;
             var ins = instance.gameObject;
             GameObject.DestroyImmediate(instance);
+            LuaClient.Instance = null;
             if (null != ins)
             {
                 GameObject.DestroyImmediate(ins);

@@ -1,6 +1,8 @@
 using LuaInterface;
 using System.Collections.Generic;
 
+namespace GameFramework;
+
 public class LuaFileUtilsExtend : LuaFileUtils
 {
     public static void Init()
@@ -74,6 +76,7 @@ public class LuaFileUtilsExtend : LuaFileUtils
 
     private byte[] ReadFromFile(string fileName)
     {
-        return null;
+        string path = FindFile(fileName);
+        return path != null ? System.IO.File.ReadAllBytes(path) : null;
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using Net;
 
 /// <summary>
 /// Clips child mesh renderers and particle systems to the overlap of this panel and every

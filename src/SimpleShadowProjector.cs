@@ -145,6 +145,7 @@ public class SimpleShadowProjector : MonoBehaviour
 
     public void UpdateAngle()
     {
+        _trf.eulerAngles = projectorAngle;
     }
 
     public void SetFieldView(float value)

@@ -86,6 +86,7 @@ public class SymbolLabel : MonoBehaviour
     public bool UpdateLabel()
     {
         ClearSymbols();
+        if (label == null) label = GetComponent<UILabel>();
         string text = label.text;
 
         MatchCollection mc = Regex.Matches(text, pattern);

@@ -69,9 +69,6 @@ public class UIBlurMBCreate : MonoBehaviour
 		return _renderTexture;
 	}
 
-	/// <summary>
-	/// iterations and blurSpread are accepted here but are not read in this method.
-	/// </summary>
 	private void StartBlurAndCapture(int iterations = 0, float blurSpread = 0.6f)
 	{
 		CreateRenderTexture();
@@ -80,6 +77,8 @@ public class UIBlurMBCreate : MonoBehaviour
 		if ((bool)_effect)
 		{
 			_effect.enabled = true;
+			_effect.iterations = iterations;
+			_effect.blurSpread = blurSpread;
 		}
 		_camera.targetTexture = _renderTexture;
 		int cullingMask = _camera.cullingMask;

@@ -36,17 +36,17 @@ public class UIScrollGrid : MonoBehaviour
 
 	private ScrollViewDataChangeUpdateEx _itemDataUpdateEx;
 
-	private int _iMaxShowNums;
+	protected int _iMaxShowNums;
 
 	private int _iMaxCompleteShowNums;
 
-	private int _iCurrentNums;
+	protected int _iCurrentNums;
 
 	private int _lastNum;
 
 	private GameObject _gItemPrefab;
 
-	private int _iCurrentItemIdx;
+	protected int _iCurrentItemIdx;
 
 	private List<Transform> _itemList = new List<Transform>();
 
@@ -68,7 +68,7 @@ public class UIScrollGrid : MonoBehaviour
 
 	private int[] dataIndexMap = new int[1000];
 
-	private PosVector _posList;
+	protected PosVector _posList;
 
 	private void Awake()
 	{
@@ -277,6 +277,7 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			index = 0;
 		}
+		index = Math.Min(index, _iCurrentNums);
 		int count = _itemList.Count;
 		_iCurrentNums++;
 		_lastNum = _iCurrentNums;
@@ -332,7 +333,8 @@ public class UIScrollGrid : MonoBehaviour
 			}
 			else
 			{
-				_resetItemIndex(_iCurrentItemIdx - 1);
+				_iCurrentItemIdx--;
+				_updatePosition(0, count);
 			}
 			if (_scrollView.movement == UIScrollView.Movement.Horizontal)
 			{
@@ -378,7 +380,8 @@ public class UIScrollGrid : MonoBehaviour
 			}
 			else
 			{
-				_resetItemIndex(_iCurrentItemIdx - 1);
+				_iCurrentItemIdx--;
+				_updatePosition(0, count);
 			}
 		}
 		_iCurrentNums--;
@@ -659,8 +662,8 @@ public class UIScrollGrid : MonoBehaviour
 	{
 		SetDelegate(update);
 		SetPrefab(itemPrefab);
-		SetNum(maxNums);
 		SetMaxShowNum(maxShowNum);
+		SetNum(maxNums);
 	}
 
 	public void ResetNumAndPosition(int maxNums, int idx)
@@ -1045,7 +1048,7 @@ public class UIScrollGrid : MonoBehaviour
 		}
 	}
 
-	private void ClearItems()
+	public void ClearItems()
 	{
 		if (!(_tItemRoot == null))
 		{

@@ -320,10 +320,11 @@ public class VoiceInterface : Common.Utils.Tick
             // "133..." + ".amr", so one recording per 100 ns tick is unique.
             filePath = string.Format("{0}{1}.amr", cachePath, DateTime.Now.ToFileTime());
             // Returns the path on success, otherwise the engine's error code as a string; callers
-            // must tell these apart. isRecording is not set here.
+            // must tell these apart.
             int f = Convert.ToInt32(m_voiceengine.StartRecording(filePath, false));
             if (f == 0)
             {
+                isRecording = true;
                 return filePath;
             }
             else

@@ -49,8 +49,8 @@ namespace Core
         }
 
         /// <summary>
-        /// Lua tables are 1-based, so indices run from Length down to 1. The limit is checked after
-        /// adding; going over it only logs an error and the entries stay registered.
+        /// Lua tables are 1-based, so indices run from Length down to 1. Adding stops with an error
+        /// once maxActive entries are registered.
         /// </summary>
         public static void AddActives(LuaTable gs, int type, bool canMove)
         {
@@ -58,14 +58,13 @@ namespace Core
             //key 1 开始
             for (int i = gs.Length; i > 0; i--)
             {
+                if (list.Count >= maxActive)
+                {
+                    Debug.LogError(string.Format("AddActives max,outprintGos={0}", outprintGos(list)));
+                    return;
+                }
                 ActiveInfo info = GetActiveInfo(gs[i] as GameObject, type, canMove);
                 list.Add(info);
-            }
-
-            if (list.Count > maxActive)
-            {
-                Debug.LogError(string.Format("AddActives max,outprintGos={0}", outprintGos(list)));
-                return;
             }
         }
 
@@ -101,7 +100,7 @@ namespace Core
             return sb.ToString();
         }
         /// <summary>
-        /// Null or destroyed objects are ignored, and nothing is added once the count equals
+        /// Null or destroyed objects are ignored, and nothing is added once the count reaches
         /// maxActive.
         /// </summary>
         public static void AddActive(GameObject go, int type, bool canMove)
@@ -110,7 +109,7 @@ namespace Core
             {
                 return;
             }
-            if (_actives.Count == maxActive)
+            if (_actives.Count >= maxActive)
             {
                 Debug.LogError(string.Format("AddActive max,outprintGos={0}", outprintGos(_actives)));
                 return;

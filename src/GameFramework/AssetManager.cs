@@ -234,7 +234,7 @@ namespace GameFramework
         {
             path = path.ToLower();
             bool isUnload = false;
-            if (_unloadBundleCfg.TryGetValue(path, out isUnload))
+            if (_unloadBundleCfg != null && _unloadBundleCfg.TryGetValue(path, out isUnload))
             {
                 return isUnload;
             }

@@ -94,12 +94,18 @@ namespace GameFramework
         }
 
         /// <summary>
-        /// Records the path and always returns null here.
+        /// Records the path and loads the file found for it under Assets/Res; null (with a warning
+        /// when tip is set) if there is none.
         /// </summary>
         public static UnityEngine.Object GetEditoreAsset(string path, bool tip = true)
         {
             AddUsePath(path);
-            return null;
+            var asset = UnityEditor.AssetDatabase.LoadAssetAtPath<UnityEngine.Object>(GetEditorResPath(path));
+            if (asset == null && tip)
+            {
+                Debug.LogWarning("editor asset not found: " + path);
+            }
+            return asset;
         }
 
         public override bool IsAssetLoaded(string path)

@@ -161,12 +161,16 @@ namespace GameFramework
             {
                 webReq.Dispose();
                 webReq = null;
-                // The downloaded file is loaded from the cache path; a failure to even start that
-                // load is reported at once as a null bundle.
+                // The downloaded file is loaded from the cache path; a loader without an async cache
+                // load of its own loads the file at once.
                 if (!LoadCacheAsync(false))
                 {
-                    this.errorStr = "error LoadCacheAsync: " + _bundlePath;
-                    DoneCallback(null);
+                    var ab = AssetBundle.LoadFromFile(AssetConst.GetBundleCachePath(_bundlePath));
+                    if (ab == null)
+                    {
+                        this.errorStr = "error LoadCacheAsync: " + _bundlePath;
+                    }
+                    DoneCallback(ab);
                 }
             }
 
@@ -295,6 +299,8 @@ namespace GameFramework
         {
             if (webReq != null)
             {
+                if (!_waitForSend)
+                    Loading_Count--;
                 webReq.Dispose();
                 webReq = null;
             }

@@ -556,13 +556,13 @@ namespace GameFramework
         }
         public bool IsWalkable(Vector3 pt)
         {
-            return IsWalkable(pt.x, pt.z);
+            return IsWalkable(pt.z, pt.x);
         }
 
         //判断A到B两个格子有没有阻挡物
         public bool isBalkPath(GridNode sNode, GridNode tNode)
         {
-            return this.isBalkPath(sNode.x, sNode.y, tNode.x, tNode.y);
+            return this.isBalkPath(sNode.x, sNode.y, tNode.x, tNode.y, sNode.areaid);
         }
     }
 }

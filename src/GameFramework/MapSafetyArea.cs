@@ -13,7 +13,7 @@ namespace GameFramework
         public MapSafetyArea Init(byte[] data)
         {
             Clear();
-            if (data.Length < 24)
+            if (data.Length < 32)
             {
                 throw new Exception("SafetyArea init error!");
             }

@@ -451,7 +451,7 @@ namespace GameFramework
                 {
                     GridNode node = _grid.getNode(pt.z, pt.x);
                     if (node != null && node.walkable
-                        && Raycast(new Vector3(node.point.x, 200, node.point.y), out y))
+                        && Raycast(new Vector3(node.point.y, 200, node.point.x), out y))
                     {
                         pt.y = y;
                     }
@@ -495,8 +495,8 @@ namespace GameFramework
                 GridNode node = _grid.getNode(pos.z, pos.x);
                 if (node != null && node.walkable)
                 {
-                    // The node's point is stored as (x, z), so its y component becomes world z.
-                    return Raycast(new Vector3(node.point.x, 200, node.point.y), out y);
+                    // The node's point is stored as (z, x), so its y component is world x.
+                    return Raycast(new Vector3(node.point.y, 200, node.point.x), out y);
                 }
             }
             return false;

@@ -8,7 +8,6 @@ using UnityEngine.Android;
 #endif
 using System.Reflection;
 using UnityEngine.Rendering;
-using GameFramework.ClientLog;
 
 namespace GameFramework
 {

@@ -70,6 +70,9 @@ namespace GameFramework
                     // while the transfer may still be running.
                     using (WebClient wc = new WebClient())
                     {
+                        // A resumed tail goes to a side file and is then appended, since
+                        // DownloadFileAsync truncates its target.
+                        string tailFile = startPos > 0 ? saveFile + ".tail" : saveFile;
                         if (startPos > 0)
                         {
                             wc.Headers.Add("Range", "bytes=" + startPos + "-");
@@ -77,7 +80,7 @@ namespace GameFramework
                         wc.DownloadProgressChanged += (sender, e) =>
                         {
                             // Sizes are cast to int, so counts over about 2 GB overflow.
-                            OnUpdateProcess?.Invoke((int)e.BytesReceived, (int)e.TotalBytesToReceive);
+                            OnUpdateProcess?.Invoke((int)(startPos + e.BytesReceived), (int)(startPos + e.TotalBytesToReceive));
 
                         };
 
@@ -88,10 +91,28 @@ namespace GameFramework
                                 _OnDownEnd(false, e.Error.ToString());
                                 return;
                             }
+                            try
+                            {
+                                if (tailFile != saveFile)
+                                {
+                                    // Without Content-Range the server sent the whole file instead of the tail.
+                                    using (var tail = File.OpenRead(tailFile))
+                                    using (var file = new FileStream(saveFile, ((WebClient)sender).ResponseHeaders["Content-Range"] != null ? FileMode.Append : FileMode.Create))
+                                    {
+                                        tail.CopyTo(file);
+                                    }
+                                    File.Delete(tailFile);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                _OnDownEnd(false, ex.ToString());
+                                return;
+                            }
                             _OnDownEnd(true);
 
                         };
-                        wc.DownloadFileAsync(new Uri(uri), saveFile);
+                        wc.DownloadFileAsync(new Uri(uri), tailFile);
                     }
                 }
                 catch (WebException ex)

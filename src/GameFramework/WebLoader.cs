@@ -167,10 +167,10 @@ namespace GameFramework
             }
             catch (WebException e)
             {
-                if (e.Status == WebExceptionStatus.ProtocolError)
+                if (e.Status == WebExceptionStatus.ProtocolError && startPos > 0 && ((HttpWebResponse)e.Response).StatusCode == HttpStatusCode.RequestedRangeNotSatisfiable)
                 {
-                    // Any HTTP error status counts as success: typically a 416 when the file is
-                    // already complete, but a 404 is handled the same way.
+                    // A 416 to a resume request means the file is already complete; other HTTP
+                    // errors (404...) go to the error path below.
                     isDone = true;
                     Close();
                     if (_onComplete != null)
@@ -196,6 +196,12 @@ namespace GameFramework
             try
             {
                 countLength = _response.ContentLength;
+                if (startPos > 0 && _response.StatusCode == HttpStatusCode.OK)
+                {
+                    // The server ignored the Range header and sends the whole file: write it from 0.
+                    _fileStream.SetLength(0);
+                    startPos = 0;
+                }
                 //断点续传时，如果HttpStatusCode不是206或者200，或者ContentLength<0，说明有问题
                 if (startPos > 0 && _response.StatusCode != HttpStatusCode.PartialContent && _response.StatusCode != HttpStatusCode.OK || countLength < 0)
                 {
@@ -282,17 +288,17 @@ namespace GameFramework
                 {
 
                     _errorDelay = 0;
-                    if (OnUpdateError != null)
-                    {
-                        OnUpdateError(error);
-                    }
                     Close();
                     if (_onComplete != null)
                     {
-                        error = null;
                         _onComplete(false);
                         loading = false;
 
+                    }
+                    // Reported after the completion so the error status is the last one set.
+                    if (OnUpdateError != null)
+                    {
+                        OnUpdateError(error);
                     }
                 }
             }

@@ -62,12 +62,10 @@ namespace GameFramework.Net
             headPack.cmd = 0x10a;
             headPack.stamp = 0;
             headPack.data = null;
-            GameLoop.Instance.AddUpdate(OnTimerHandler);
             this._dataInBuffer = new TcpBuffer(this);
         }
 
         ~TcpGameClientX() {
-            GameLoop.Instance.RemoveUpdate(OnTimerHandler);
             Clear();
             if (sw != null)
             {
@@ -97,7 +95,7 @@ namespace GameFramework.Net
                     }
                 } else {
                     if (netStatuCallBack != null) {
-                        netStatuCallBack(tcpId, evt.type, "");
+                        netStatuCallBack(tcpId, evt.type, disConnectMsg);
                     }
                 }
             }
@@ -121,6 +119,7 @@ namespace GameFramework.Net
         public override void Close() {
             Logger.LogWarning("TcpGameClientX:Close() socket={0},connect={1}", this._socket,this._isConnectSuccess);
             this._isConnectSuccess = false;
+            GameLoop.Instance.RemoveUpdate(OnTimerHandler);
             if (this._receiveThread != null)
             {
                 // Join only returns once AsynReceive leaves its loop, which is why
@@ -163,6 +162,7 @@ namespace GameFramework.Net
             this._ip = ip;
             this._port = port;
             this.Connecting();
+            GameLoop.Instance.AddUpdate(OnTimerHandler);
         }
         public void Connecting()
         {
@@ -264,7 +264,8 @@ namespace GameFramework.Net
                 this.isNetBreaking = false;
                 this.EnqueueEvent((Event)_GetStatusEvent(NetStatusEvent.EVENT_DISCONNECT));
                 this.Close();
-                // Events still queued, including this disconnect, are handled next frame.
+                // Close stopped the ticks, so events still queued, including this disconnect, are handled now.
+                this.HandleEvent();
                 return;
             }
             else
@@ -294,7 +295,7 @@ namespace GameFramework.Net
 
         private void ConnectFail()
         {
-            disConnectMsg = "";
+            disConnectMsg = errMsg;
             this._connectStatus = 0;
             this._isConnectSuccess = false;
             this.Close();
@@ -305,6 +306,7 @@ namespace GameFramework.Net
         private void ConnectSucceed()  {
             this._connectStatus = 0;
             this.isNetBreaking = false;
+            this.disConnectMsg = "";
             if (useThread)  {
                 // A thread cannot be restarted. Close sets this to null after Join, so each
                 // successful connection gets a new one.
@@ -321,8 +323,10 @@ namespace GameFramework.Net
         }
 
         private void ConnectedCallback(IAsyncResult result) {
+            if (result.AsyncState != (this.useTcpClinet ? this._tc?.Client : this._socket)) { return; } // an attempt already given up (timed out or closed)
             try {   //fix bug#4148 崩溃问题
                 if (!this.useTcpClinet) {
+                    this._socket.EndConnect(result);
                     this._isConnectSuccess = this._socket.Connected;
                 } else {
                     this._isConnectSuccess = this._tc.Connected;

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Each test gets a fresh engine and its own copy of the repository's Assets in a temporary
+    /// folder, started the way the Player starts the game.
+    /// </summary>
+    public abstract class GameTest : IDisposable
+    {
+        protected readonly string Root;
+        protected readonly List<string> Logs = new List<string>();
+        protected string Data => Path.Combine(Root, "Assets");
+
+        protected GameTest()
+        {
+            EngineHost.Reset();
+            Root = Directory.CreateTempSubdirectory("gametest").FullName;
+            CopyDir(Path.Combine(RepoDir, "Assets"), Data);
+            Player.Host.SetPaths(Data);
+            Application.logMessageReceived += (msg, trace, type) => Logs.Add(msg);
+        }
+
+        public static string RepoDir
+        {
+            get
+            {
+                string dir = AppContext.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "Program.slnx")))
+                    dir = Path.GetDirectoryName(dir);
+                return dir;
+            }
+        }
+
+        static void CopyDir(string from, string to)
+        {
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string rel = Path.GetRelativePath(from, file);
+                if (rel.StartsWith("Run"))
+                    continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(to, rel)));
+                File.Copy(file, Path.Combine(to, rel));
+            }
+        }
+
+        protected void WriteData(string relPath, string text)
+        {
+            string path = Path.Combine(Data, relPath);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+        }
+
+        protected void Setting(string key, JToken value)
+        {
+            string path = Path.Combine(Data, "Setting.json");
+            JObject json = JObject.Parse(File.ReadAllText(path));
+            json[key] = value;
+            File.WriteAllText(path, json.ToString());
+        }
+
+        /// <summary>Packs the bundles, builds the launch scene and runs the first frames.</summary>
+        protected void Boot(int frames = 2)
+        {
+            Player.Host.PackBundles();
+            Player.Host.BuildLaunchScene();
+            Frames(frames);
+        }
+
+        protected static void Frames(int n, float dt = 1f / 30)
+        {
+            for (int i = 0; i < n; i++)
+                EngineHost.Frame(dt);
+        }
+
+        protected int Count(string log) => Logs.FindAll(l => l == log).Count;
+
+        public virtual void Dispose()
+        {
+            EngineHost.Reset();
+            try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+    }
+}
