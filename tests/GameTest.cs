@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using GameFramework;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
@@ -22,10 +25,24 @@ namespace Tests
         protected GameTest()
         {
             EngineHost.Reset();
+            ResetGameStatics();
             Root = Directory.CreateTempSubdirectory("gametest").FullName;
             CopyDir(Path.Combine(RepoDir, "Assets"), Data);
             Player.Host.SetPaths(Data);
             Application.logMessageReceived += (msg, trace, type) => Logs.Add(msg);
+        }
+
+        /// <summary>
+        /// What the game keeps for the whole process (one boot per process in a real run) is
+        /// dropped, so that each test boots as a fresh process would.
+        /// </summary>
+        static void ResetGameStatics()
+        {
+            const BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+            typeof(AssetManager).GetProperty("Instance", flags).SetValue(null, null);
+            typeof(LocalizeMgr).GetField("isInit", flags).SetValue(null, false);
+            ((IDictionary)typeof(BundleManager).GetField("_bundleCache", flags).GetValue(null)).Clear();
+            ((IDictionary)typeof(BundleManager).GetField("_tempBundle", flags).GetValue(null)).Clear();
         }
 
         public static string RepoDir

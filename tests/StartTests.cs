@@ -126,28 +126,31 @@ namespace Tests
         [Fact]
         public void AssetsLoadFromBundlesWithReferenceCounts()
         {
-            WriteData("Res/UI/Test/hello.txt", "hello");
+            WriteData("Res/UI/Hello/hello.txt", "hello");   // a bundle's main asset bears its name
             Boot();
             AssetManager assets = AssetManager.Instance;
 
-            TextAsset text = assets.GetAsset("UI/Test", "hello") as TextAsset;
+            TextAsset text = assets.GetAsset("UI/Hello") as TextAsset;
             Assert.Equal("hello", text.text);
 
             Object async = null;
             System.Action<Object> onDone = o => async = o;
-            assets.GetAssetAsync("UI/Test", onDone);
+            assets.GetAssetAsync("UI/Hello", onDone);
             Frames(3);
             Assert.NotNull(async);
-            BundleInfo info = BundleManager.GetBundleInfo("ui/test", false);
-            Assert.Equal(1, info.reference);
-            assets.RetainAsset("UI/Test");
-            Assert.Equal(2, info.reference);
-            assets.ReleaseAsset("UI/Test");
-            assets.ReleaseAsset("UI/Test", onDone);
+            BundleInfo info = BundleManager.GetBundleInfo("ui/hello", false);
+            Assert.Equal(2, info.reference);   // the synchronous and the asynchronous holder
+            assets.RetainAsset("UI/Hello");
+            Assert.Equal(3, info.reference);
+            assets.ReleaseAsset("UI/Hello");
+            assets.ReleaseAsset("UI/Hello");
+            Frames(BundleManager.CacheTime / 2);
+            Assert.True(assets.IsAssetLoaded("UI/Hello"));
+            assets.ReleaseAsset("UI/Hello", onDone);
             Assert.Equal(0, info.reference);
 
             Frames(BundleManager.CacheTime + 5);
-            Assert.False(assets.IsAssetLoaded("UI/Test"));
+            Assert.False(assets.IsAssetLoaded("UI/Hello"));
 
             Assert.Null(assets.GetAsset("UI/Missing", "nothing"));
             Assert.Contains(Logs, l => l.ToLower().Contains("ui/missing"));

@@ -103,6 +103,7 @@ namespace GameFramework
             GridNode nodeA = path[currId];
             retList.Add(nodeA.point);
             currId -= 2;
+            if (currId == -1) retList.Add(path[0].point);
             while (currId >= 0)
             {
                 GridNode nodeB = path[currId];
