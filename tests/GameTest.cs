@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using GameFramework;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
@@ -45,16 +46,9 @@ namespace Tests
             ((IDictionary)typeof(BundleManager).GetField("_tempBundle", flags).GetValue(null)).Clear();
         }
 
-        public static string RepoDir
-        {
-            get
-            {
-                string dir = AppContext.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "Program.slnx")))
-                    dir = Path.GetDirectoryName(dir);
-                return dir;
-            }
-        }
+        public static string RepoDir => Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
+
+        static string SourceFile([CallerFilePath] string path = "") => path;
 
         static void CopyDir(string from, string to)
         {
