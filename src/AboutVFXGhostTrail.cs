@@ -28,6 +28,15 @@ public class AboutVFXGhostTrail : MonoBehaviour
 	private void Update()
 	{
 		float dt = Time.deltaTime;
+		for (int i = _items.Count - 1; i >= 0; i--)
+		{
+			_items[i].Age += dt;
+			if (_items[i].Age >= lifeTime)
+			{
+				Release(_items[i]);
+				_items.RemoveAt(i);
+			}
+		}
 		if (openGhostTrail && ghostMaterial != null)
 		{
 			_timer += dt;
@@ -41,16 +50,9 @@ public class AboutVFXGhostTrail : MonoBehaviour
 		{
 			_timer = 0f;
 		}
-		for (int i = _items.Count - 1; i >= 0; i--)
+		// A snapshot taken this frame is drawn at age 0, fully opaque.
+		foreach (AboutVFXGhostItem item in _items)
 		{
-			AboutVFXGhostItem item = _items[i];
-			item.Age += dt;
-			if (item.Age >= lifeTime)
-			{
-				Release(item);
-				_items.RemoveAt(i);
-				continue;
-			}
 			float fadeStart = lifeTime - fadeTime;
 			item.FadeLerp = fadeTime > 0f ? Mathf.Clamp01((item.Age - fadeStart) / fadeTime) : 0f;
 			item.Alpha = 1f - item.FadeLerp;

@@ -76,7 +76,7 @@ public class IOSBundleToXXTea
                 string path = Path.Combine(bundlePath, filePath);
                 byte[] bytes = File.ReadAllBytes(fullName);
                 FileTool.WriteBytesToFile(path, bytes, false);
-                fileSystemInfo.Delete();
+                if (!Path.GetFullPath(path).Equals(fullName)) fileSystemInfo.Delete();
             }
         }
     }

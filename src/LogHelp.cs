@@ -285,7 +285,7 @@ public class LogHelp : MonoBehaviour
 
     public StringBuilder strBuilder = new StringBuilder();
     StringBuilder tempStrBuilder = new StringBuilder();
-    string lastError = "";
+    string lastError = null;
     int errorNum = 0;
     /// <summary>
     /// Same capped, newest-first buffer as ApplicationEventHandler, but with no file write.
@@ -304,7 +304,7 @@ public class LogHelp : MonoBehaviour
             }
 
             // repeat occur
-            if (lastError.Equals(stackTrace))
+            if ((condition + stackTrace).Equals(lastError))
             {
                 return;
             }
@@ -327,7 +327,7 @@ public class LogHelp : MonoBehaviour
 
             strBuilder.Insert(0, info);
 
-            lastError = stackTrace;
+            lastError = condition + stackTrace;
         }
     }
 

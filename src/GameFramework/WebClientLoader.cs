@@ -79,8 +79,11 @@ namespace GameFramework
                         }
                         wc.DownloadProgressChanged += (sender, e) =>
                         {
-                            // Sizes are cast to int, so counts over about 2 GB overflow.
-                            OnUpdateProcess?.Invoke((int)(startPos + e.BytesReceived), (int)(startPos + e.TotalBytesToReceive));
+                            // Sizes are cast to int, so counts over about 2 GB overflow. Events run on
+                            // pool threads in any order: one coming after the end is dropped.
+                            lock (this)
+                                if (!isDone)
+                                    OnUpdateProcess?.Invoke((int)(startPos + e.BytesReceived), (int)(startPos + e.TotalBytesToReceive));
 
                         };
 
@@ -109,7 +112,13 @@ namespace GameFramework
                                 _OnDownEnd(false, ex.ToString());
                                 return;
                             }
-                            _OnDownEnd(true);
+                            lock (this)
+                            {
+                                // The final size is reported here, since an older event may have run last.
+                                int size = (int)new FileInfo(saveFile).Length;
+                                OnUpdateProcess?.Invoke(size, size);
+                                _OnDownEnd(true);
+                            }
 
                         };
                         wc.DownloadFileAsync(new Uri(uri), tailFile);

@@ -1,6 +1,6 @@
 // Stand-in for the game's TCP server (a game's server is not rebuilt): speaks the packet framing of
 // src/GameFramework/Net/TcpBuffer.cs both ways and echoes each packet.
-//   dotnet run --project stubs/GameServer -- <port>     (port 0: any free port)
+//   dotnet run --project stubs/GameServer -- <port>     (port 0: any free port); tests call GameServer.Start(port).
 // Prints "listening on <port>", then "recv <cmd hex> <stamp> <body hex>" for each packet it gets.
 // Frame, big-endian: [int32 len = 9 + body][int32 cmd][int32 stamp][u8 flag][body], body XOR GetKey.
 // Each packet is answered with the same cmd and body under the server's own increasing stamp; a body
@@ -11,21 +11,41 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 
-static class GameServer
+public static class GameServer
 {
     const int CMD_SILENT = 0xFF01, CMD_DROP = 0xFF02;
 
     static async Task Main(string[] args)
     {
-        TcpListener listener = new TcpListener(IPAddress.Loopback, args.Length > 0 ? int.Parse(args[0]) : 0);
-        listener.Start();
+        TcpListener listener = Start(args.Length > 0 ? int.Parse(args[0]) : 0);
         Console.WriteLine("listening on " + ((IPEndPoint)listener.LocalEndpoint).Port);
-        while (true)
+        await Task.Delay(Timeout.Infinite);
+    }
+
+    /// <summary>Listens and serves in the background (tests run it in-process); Stop() the listener to end.</summary>
+    public static TcpListener Start(int port)
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        _ = Accept(listener);
+        return listener;
+    }
+
+    static async Task Accept(TcpListener listener)
+    {
+        try
         {
-            TcpClient client = await listener.AcceptTcpClientAsync();
-            _ = Task.Run(() => Serve(client));
+            while (true)
+            {
+                TcpClient client = await listener.AcceptTcpClientAsync();
+                _ = Task.Run(() => Serve(client));
+            }
+        }
+        catch (Exception)   // the listener was stopped
+        {
         }
     }
 

@@ -50,7 +50,11 @@ namespace LuaInterface
 
         public static int lua_gettop(IntPtr L) => S(L).GetTop();
         public static void lua_pushboolean(IntPtr L, bool b) => S(L).PushBoolean(b);
-        public static void lua_pushnumber(IntPtr L, double n) => S(L).PushNumber(n);
+        /// <summary>A whole number goes as a Lua integer, so it prints as tolua's LuaJIT numbers do ("7", not "7.0").</summary>
+        public static void lua_pushnumber(IntPtr L, double n)
+        {
+            if (Math.Floor(n) == n && Math.Abs(n) < 9e15) S(L).PushInteger((long)n); else S(L).PushNumber(n);
+        }
         public static void lua_pushinteger(IntPtr L, long n) => S(L).PushInteger(n);
         public static void tolua_pushint64(IntPtr L, long n) => S(L).PushInteger(n);
 

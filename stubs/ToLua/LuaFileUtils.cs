@@ -10,22 +10,16 @@ namespace LuaInterface
     public class LuaFileUtils
     {
         public static LuaFileUtils Instance { get; set; }
-        public bool beZip = false;
         protected List<string> searchPaths = new List<string>();
         protected Dictionary<string, AssetBundle> zipMap = new Dictionary<string, AssetBundle>();
 
-        public bool AddSearchPath(string path, bool front = false)
+        public void AddSearchPath(string path, bool front = false)
         {
-            if (searchPaths.Contains(path)) return false;
+            if (searchPaths.Contains(path)) return;
             if (front) searchPaths.Insert(0, path); else searchPaths.Add(path);
-            return true;
         }
 
-        public void AddSearchBundle(string name, AssetBundle bundle)
-        {
-            zipMap[name] = bundle;
-            beZip = true;
-        }
+        public void AddSearchBundle(string name, AssetBundle bundle) => zipMap[name] = bundle;
 
         protected string FindFile(string fileName)
         {

@@ -17,7 +17,6 @@ namespace LuaInterface
         protected LuaBaseRef(int reference, LuaState state) { this.reference = reference; luaState = state; }
         ~LuaBaseRef() { if (reference > 0) luaState?.pendingRefs.Enqueue(reference); }
 
-        public int GetReference() => reference;
         public LuaState GetLuaState() => luaState;
         public virtual bool IsBegin() => false;
         internal Lua S => luaState.lua ?? throw new LuaException("the LuaState of " + (name ?? GetType().Name) + " is disposed");
@@ -46,7 +45,7 @@ namespace LuaInterface
 
         public void BeginPCall()
         {
-            var s = S;
+            _ = S;
             tops.Push(top);
             top = luaState.PushTraceback();
             PushRef(luaState.L);
@@ -55,7 +54,6 @@ namespace LuaInterface
         public void Push(object o) => ToLua.Push(luaState.L, o);
         public void PushObject(object o) => ToLua.Push(luaState.L, o);
         public void PushValue(object o) => ToLua.Push(luaState.L, o);
-        public void PushArgs(object[] args) { foreach (object o in args) ToLua.Push(luaState.L, o); }
 
         public void PCall()
         {
@@ -73,7 +71,7 @@ namespace LuaInterface
         public void Call(params object[] args)
         {
             BeginPCall();
-            PushArgs(args ?? new object[] { null });
+            foreach (object o in args ?? new object[] { null }) ToLua.Push(luaState.L, o);
             PCall();
             EndPCall();
         }
@@ -86,7 +84,6 @@ namespace LuaInterface
             catch { EndPCall(); throw; }
         }
 
-        public T CheckValue<T>() => (T)Ret(typeof(T));
         public object CheckObject(Type t) => Ret(t);
         public double CheckNumber() => (double)Ret(typeof(double));
         public long CheckLong() => (long)Ret(typeof(long));

@@ -3,7 +3,7 @@
 // class); the class table is the metatable of its objects: __index looks up methods, then getters,
 // along the registered base classes; __newindex uses setters. Objects are full userdata holding an
 // index into the managed object table (a weak cache gives one userdata per live object; __gc frees
-// the slot); Lua's print goes to Debugger.Log. Every registered C# function runs behind a Lua
+// the slot; a delegate userdata is callable); Lua's print goes to Debugger.Log. Every registered C# function runs behind a Lua
 // trampoline that turns the (MARK, msg) result of luaL_throw/toluaL_exception into error(msg); no
 // exception crosses the native boundary.
 using System;
@@ -137,6 +137,9 @@ return {
             BeginClass(typeof(Array), typeof(object), "System.Array", true);
             RegFunction("__index", ArrayIndex);
             RegFunction("__len", ArrayLen);
+            EndClass();
+            BeginClass(typeof(Delegate), typeof(object), "System.Delegate", true);
+            RegFunction("__call", DelegateCall);
             EndClass();
             BeginClass(typeof(EventObject), typeof(object), "LuaInterface.EventObject", true);
             RegFunction("__add", p => EventOpFn(p, EventOp.Add));
@@ -274,6 +277,20 @@ return {
             if (LuaDLL.S(L).Type(2) == LuaType.Number) ToLua.Push(L, arr.GetValue(LuaDLL.tolua_checkint64(L, 2)));
             else if (LuaDLL.lua_tostring(L, 2) == "Length") LuaDLL.lua_pushinteger(L, arr.Length);
             else return LuaDLL.luaL_throw(L, "field or property '" + LuaDLL.lua_tostring(L, 2) + "' does not exist");
+            return 1;
+        }
+
+        /// <summary>A delegate userdata called from Lua: arguments are read as its parameter types.</summary>
+        static int DelegateCall(IntPtr L)
+        {
+            var d = (Delegate)ToObj(L, 1);
+            var invoke = d.GetType().GetMethod("Invoke");
+            var ps = invoke.GetParameters();
+            var args = new object[ps.Length];
+            for (int i = 0; i < ps.Length; i++) args[i] = ToLua.CheckObject(L, i + 2, ps[i].ParameterType);
+            object r = d.DynamicInvoke(args);
+            if (invoke.ReturnType == typeof(void)) return 0;
+            ToLua.Push(L, r);
             return 1;
         }
 

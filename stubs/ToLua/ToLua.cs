@@ -1,7 +1,7 @@
 // Stand-in for tolua's ToLua, TypeChecker, TypeTraits<T>, StackTraits<T> and DelegateTraits<T> (tolua
 // not available): moving values between C# and the Lua stack. Conventions: Lua integers carry int64
 // (C# integral types and enums are pushed as Lua integers; enums are read back from numbers);
-// float/double are Lua numbers; string and byte[] are Lua strings (UTF-8 / raw bytes); bool is boolean;
+// float/double are Lua numbers (whole ones as integers); string and byte[] are Lua strings (UTF-8 / raw bytes); bool is boolean;
 // Vector2/3/4, Quaternion, Color, Color32, Rect, Bounds {center, extents} and Ray {origin, direction}
 // are plain Lua tables with their field names (any struct is also read from such a table); LayerMask
 // is its integer value; a destroyed UnityEngine.Object is nil; LuaFunction/LuaTable are their Lua
@@ -42,7 +42,7 @@ namespace LuaInterface
                 case Enum e: s.PushInteger(Convert.ToInt64(e)); break;
                 case ulong ul: s.PushInteger(unchecked((long)ul)); break;
                 case int or long or uint or short or ushort or byte or sbyte or char: s.PushInteger(Convert.ToInt64(o)); break;
-                case float or double or decimal: s.PushNumber(Convert.ToDouble(o)); break;
+                case float or double or decimal: LuaDLL.lua_pushnumber(L, Convert.ToDouble(o)); break;
                 case byte[] bytes: s.PushBuffer(bytes); break;
                 case LuaBaseRef r: r.PushRef(L); break;
                 case LayerMask m: s.PushInteger(m.value); break;
@@ -171,6 +171,7 @@ namespace LuaInterface
                     var p = f == null ? t.GetProperty(k) : null;
                     if (f != null) f.SetValue(o, ToVar(L, -1, f.FieldType, mode == 2 ? 0 : mode));
                     else if (p != null && p.CanWrite) p.SetValue(o, ToVar(L, -1, p.PropertyType, mode == 2 ? 0 : mode));
+                    else if (mode == 2) { s.Pop(1); return Fail; }   // a check: a key t lacks means another struct
                 }
                 finally { s.Pop(1); }
             }

@@ -155,6 +155,7 @@ namespace GameFramework.Net
                 this.sendPacketList.Clear();
             }
             this._stamp = 1;
+            this.sw.Reset();
         }
         public override void Connect(string ip, int port)  {
             // Init clears the queues, buffers and stamp before the new address is stored.

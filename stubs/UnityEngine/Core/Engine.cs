@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's native core (engine not available): the scene registry, message
 // calls by reflection, coroutines, Invoke timers, destruction, Instantiate's deep copy, and the player
-// loop the host drives through EngineHost (Reset, Frame, Quit).
+// loop the host drives through EngineHost (Reset, Frame, Quit); a frame renders the enabled cameras after LateUpdate.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,6 +43,7 @@ namespace UnityEngine
             Engine.RunInvokes();
             foreach (var mb in Engine.Behaviours())
                 if (mb.m_started && mb.isActiveAndEnabled && mb.m_gameObject.Live && !mb.m_destroyed) Engine.Call(mb, "LateUpdate");
+            foreach (var cam in Camera.allCameras) cam.Render();
             foreach (var mb in Engine.Behaviours())
                 if (mb.m_started && mb.isActiveAndEnabled && mb.m_gameObject.Live && !mb.m_destroyed) Engine.Call(mb, "OnGUI");
             Engine.RunCoroutines(true);

@@ -1,9 +1,11 @@
 // Stand-in for UnityEngine's Camera (engine not available): values are kept and the view/projection
 // maths (world/screen/viewport conversion, rays) is computed for real; Render() renders nothing, it calls
-// the pre-cull/pre-render/post-render callbacks and messages and counts the renders.
+// the pre-cull/pre-render/post-render callbacks and messages, hands the image effects (OnRenderImage) their
+// textures and counts the renders; the player loop renders every enabled camera once a frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine.Rendering;
 
 namespace UnityEngine
@@ -140,10 +142,29 @@ namespace UnityEngine
                 gameObject?.SendMessage("OnPreCull", SendMessageOptions.DontRequireReceiver);
                 onPreRender?.Invoke(this);
                 gameObject?.SendMessage("OnPreRender", SendMessageOptions.DontRequireReceiver);
+                RenderImage();
                 gameObject?.SendMessage("OnPostRender", SendMessageOptions.DontRequireReceiver);
                 onPostRender?.Invoke(this);
             }
             finally { current = prev; }
+        }
+        // image effects: each enabled OnRenderImage(source, destination), in component order, reads the image so
+        // far from a temporary and writes the next one; the last writes the camera's target (null: the screen)
+        void RenderImage()
+        {
+            var fx = GetComponents<MonoBehaviour>().Where(m => m.isActiveAndEnabled)
+                .Select(m => (m, f: m.GetType().GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                    null, new[] { typeof(RenderTexture), typeof(RenderTexture) }, null))).Where(x => x.f != null).ToArray();
+            RenderTexture src = null;
+            for (int i = 0; i < fx.Length; i++)
+            {
+                src ??= RenderTexture.GetTemporary(pixelWidth, pixelHeight, 24, allowHDR ? RenderTextureFormat.DefaultHDR : RenderTextureFormat.Default);
+                RenderTexture dst = i == fx.Length - 1 ? targetTexture : RenderTexture.GetTemporary(src.width, src.height, 24, src.format);
+                try { fx[i].f.Invoke(fx[i].m, new object[] { src, dst }); }
+                catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e, fx[i].m); }
+                RenderTexture.ReleaseTemporary(src);
+                src = dst;
+            }
         }
         public void RenderWithShader(Shader shader, string replacementTag)
         {
