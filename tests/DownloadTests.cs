@@ -141,14 +141,14 @@ namespace Tests
             BundleManager.ReqBundleType = 0;
         }
 
-        /// <summary>Runs frames with short sleeps until done, for at most ms.</summary>
+        /// <summary>Runs frames with short sleeps until done, for at most ms (game time runs ~3x real time).</summary>
         static bool Until(Func<bool> done, int ms = 10000)
         {
             var clock = Stopwatch.StartNew();
             while (!done() && clock.ElapsedMilliseconds < ms)
             {
                 Frames(1);
-                Thread.Sleep(5);
+                Thread.Sleep(10);
             }
             return done();
         }

@@ -40,8 +40,7 @@ function DisposeGame() print('DisposeGame') end";
             WriteData(Launch, CallsApi);
             Boot();
             EngineHost.Pause(true);
-            // Only the handler: in the host's order GameLaunch's own OnApplicationQuit drops the Lua client first.
-            ApplicationEventHandler.Instance.SendMessage("OnApplicationQuit");
+            EngineHost.Quit();
 
             foreach (string line in new[] {
                 "values\t900150983cd24fb0d6963f7d28e17f72\tLua\t1.0.0\t45\tu1\t2\tfalse\t7",

@@ -59,7 +59,6 @@ public class LuaClient : MonoBehaviour
     }
 
     protected virtual void OnDestroy() => Destroy();
-    protected virtual void OnApplicationQuit() => Destroy();
 }
 
 namespace LuaInterface

@@ -54,7 +54,8 @@ namespace UnityEngine
         /// <summary>Sends OnApplicationQuit to every live behaviour.</summary>
         public static void Quit()
         {
-            foreach (var mb in Engine.Behaviours().Where(m => m.m_gameObject.Live)) Engine.Call(mb, "OnApplicationQuit");
+            // newest first, as a teardown runs: what the boot made first (GameLaunch) hears it last
+            foreach (var mb in Engine.Behaviours().Where(m => m.m_gameObject.Live).Reverse()) Engine.Call(mb, "OnApplicationQuit");
         }
         public static void Pause(bool paused) { foreach (var mb in Engine.Behaviours().Where(m => m.m_gameObject.Live)) Engine.Call(mb, "OnApplicationPause", paused); }
         public static void Focus(bool focus) { foreach (var mb in Engine.Behaviours().Where(m => m.m_gameObject.Live)) Engine.Call(mb, "OnApplicationFocus", focus); }
