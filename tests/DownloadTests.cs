@@ -236,6 +236,7 @@ namespace Tests
             Assert.True(DownLoadFile.DownLoad(_server.Url + "a.bin", Temp("False.bin"), 1));
             Assert.True(Until(() => DownLoadFile.downStatus > 1));
             Assert.Equal(2, DownLoadFile.downStatus);
+            Assert.Equal("/a.bin bytes=300000-", _server.Requests[^1]);
             Assert.Equal(_source, File.ReadAllBytes(Temp("False.bin")));
         }
 

@@ -74,15 +74,14 @@ namespace Player
             new GameObject("GameLaunch").AddComponent<GameLaunch>();
         }
 
-        /// <summary>Runs frames until Application.Quit() or the frame count, then quits the game.</summary>
+        /// <summary>Runs frames at 30 a second until Application.Quit() or the frame count, then quits the game.</summary>
         public static void Run(int frames)
         {
             const float frameTime = 1f / 30;
             for (int i = 0; (frames < 0 || i < frames) && !EngineHost.QuitRequested; i++)
             {
                 EngineHost.Frame(frameTime);
-                if (frames < 0)
-                    Thread.Sleep((int)(frameTime * 1000));
+                Thread.Sleep((int)(frameTime * 1000));
             }
             EngineHost.Quit();
         }
