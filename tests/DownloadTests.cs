@@ -58,7 +58,9 @@ namespace Tests
 
         public int Count(string path) { lock (Requests) return Requests.FindAll(r => r.StartsWith(path + " ")).Count; }
 
-        void Serve(HttpListenerContext c)
+        // Async, so that slow bodies hold no pool thread: the client's reads then run as the pieces
+        // come instead of all at once after the bodies are sent.
+        async Task Serve(HttpListenerContext c)
         {
             var res = c.Response;
             string range = IgnoreRange ? "" : c.Request.Headers["Range"] ?? "";
@@ -91,8 +93,8 @@ namespace Tests
                 res.ContentLength64 = to - from + 1;
                 for (long p = from; p <= to; p += 4096)
                 {
-                    Thread.Sleep(Delay);
-                    res.OutputStream.Write(data, (int)p, (int)Math.Min(4096, to - p + 1));
+                    await Task.Delay(Delay);
+                    await res.OutputStream.WriteAsync(data, (int)p, (int)Math.Min(4096, to - p + 1));
                 }
             }
             catch (Exception) { }   // the client went away

@@ -188,6 +188,7 @@ namespace Tests
             Tcp.Close(1);
             Tcp.Clear(2);
             Tcp.DisposeTcp(3);
+            Until(() => Logged("data 4"));   // its answer may come after ServerGot's pause under load
             Frames(5);
 
             Assert.Equal(new[] { "data 4 0201 04" }, Logs.FindAll(l => l.StartsWith("data")));   // only the open one
