@@ -1,5 +1,5 @@
 // Stand-in for NGUI's event side (the NGUI toolkit is not served by any registry): UICamera and
-// its delegate types, the controls (UIButton, UIToggle, UIProgressBar, UIInput ...), UIEventListener
+// its delegate types, the controls (UIButton, UIToggle, UIProgressBar, UIInput ...)
 // and UIDragDropItem. No input device is read: events reach objects through
 // UICamera.Notify(go, "OnClick"/"OnPress"/"OnDrag"/..., arg), which sends the message to every
 // component on go, as NGUI's own camera does when it resolves a touch.
@@ -51,36 +51,6 @@ public class UICamera : MonoBehaviour
     {
         if (ignoreAllEvents || !NGUITools.GetActive(go)) return;
         go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
-    }
-}
-
-/// <summary>Per-object delegates raised by the NGUI event messages on its object.</summary>
-public class UIEventListener : MonoBehaviour
-{
-    public delegate void VoidDelegate(GameObject go);
-    public delegate void BoolDelegate(GameObject go, bool state);
-    public delegate void VectorDelegate(GameObject go, Vector2 delta);
-    public delegate void ObjectDelegate(GameObject go, GameObject obj);
-
-    public object parameter;
-    public VoidDelegate onClick, onDragStart, onDragEnd;
-    public BoolDelegate onPress, onHover, onSelect;
-    public VectorDelegate onDrag;
-    public ObjectDelegate onDrop;
-
-    void OnClick() => onClick?.Invoke(gameObject);
-    void OnPress(bool isPressed) => onPress?.Invoke(gameObject, isPressed);
-    void OnHover(bool isOver) => onHover?.Invoke(gameObject, isOver);
-    void OnSelect(bool selected) => onSelect?.Invoke(gameObject, selected);
-    void OnDragStart() => onDragStart?.Invoke(gameObject);
-    void OnDrag(Vector2 delta) => onDrag?.Invoke(gameObject, delta);
-    void OnDragEnd() => onDragEnd?.Invoke(gameObject);
-    void OnDrop(GameObject go) => onDrop?.Invoke(gameObject, go);
-
-    public static UIEventListener Get(GameObject go)
-    {
-        var l = go.GetComponent<UIEventListener>();
-        return l != null ? l : go.AddComponent<UIEventListener>();
     }
 }
 
