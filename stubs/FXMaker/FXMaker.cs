@@ -41,9 +41,8 @@ public class NcCurveAnimation : NcEffectAniBehaviour
 {
     public class NcInfoCurve
     {
-        public enum APPLY_TYPE { NONE, POSITION, ROTATION, SCALE, MATERIAL_COLOR }
+        public enum APPLY_TYPE { POSITION = 1, MATERIAL_COLOR = 4 }
 
-        public bool m_bEnabled = true;
         public string m_CurveName = "";
         public APPLY_TYPE m_ApplyType = APPLY_TYPE.POSITION;
 

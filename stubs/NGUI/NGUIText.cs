@@ -12,7 +12,7 @@ using Object = UnityEngine.Object;
 
 public static class NGUIText
 {
-    public enum Alignment { Automatic, Left, Center, Right, Justified }
+    public enum Alignment { Automatic, Left, Center, Right }
 
     // Project additions (set per language by LocalizeMgr):
     /// <summary>Lines break only at spaces: a word longer than the line is not split.</summary>
@@ -281,7 +281,6 @@ public class BetterList<T>
     public T[] buffer = new T[0];
     public int size;
 
-    public T this[int i] { get => buffer[i]; set => buffer[i] = value; }
     public void Add(T item)
     {
         if (size == buffer.Length) Array.Resize(ref buffer, Math.Max(8, size * 2));

@@ -10,15 +10,10 @@ public class UICamera : MonoBehaviour
 {
     public class MouseOrTouch
     {
-        public Vector2 pos, delta;
         public GameObject current, pressed, dragged, last;
     }
 
-    public class Touch
-    {
-        public int fingerId;
-        public Vector2 position;
-    }
+    public class Touch { }
 
     public delegate bool GetKeyStateFunc(KeyCode key);
     public delegate float GetAxisFunc(string name);

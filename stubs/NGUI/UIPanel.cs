@@ -9,7 +9,7 @@ using UnityEngine;
 
 public class UIDrawCall
 {
-    public enum Clipping { None = 0, TextureMask = 1, SoftClip = 3, ConstrainButDontClip = 4 }
+    public enum Clipping { None, SoftClip = 3 }
 
     public delegate void OnRenderCallback(Material mat);
     public delegate void OnCreateDrawCall(UIDrawCall dc, MeshFilter filter, MeshRenderer ren);
@@ -32,12 +32,10 @@ public class UIPanel : UIRect
     public int startingRenderQueue = 3000;
     public readonly List<UIDrawCall> drawCalls = new List<UIDrawCall>();
 
-    [SerializeField] int mDepth;
     [SerializeField] UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
     [SerializeField] Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
     [SerializeField] Vector2 mClipOffset, mClipSoftness = new Vector2(4f, 4f);
 
-    public int depth { get => mDepth; set => mDepth = value; }
     public UIDrawCall.Clipping clipping { get => mClipping; set => mClipping = value; }
     /// <summary>Clip centre (x, y) and size (z, w) in panel space before clipOffset.</summary>
     public Vector4 baseClipRegion { get => mClipRange; set => mClipRange = value; }

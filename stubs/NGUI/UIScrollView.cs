@@ -8,7 +8,7 @@ using UnityEngine;
 
 public class UIScrollView : MonoBehaviour
 {
-    public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
+    public enum Movement { Horizontal, Vertical }
 
     public delegate void OnDragNotification();
 
@@ -21,7 +21,6 @@ public class UIScrollView : MonoBehaviour
     public UIPanel panel => GetComponent<UIPanel>();
     public bool canMoveHorizontally => movement != Movement.Vertical;
     public bool canMoveVertically => movement != Movement.Horizontal;
-    public bool isDragging => mPressed && mDragStarted;
     /// <summary>Bounds of the widgets under the scroll view, in panel space.</summary>
     public Bounds bounds => NGUIMath.CalculateRelativeWidgetBounds(transform, transform);
 
@@ -181,7 +180,7 @@ public class UIDragScrollView : MonoBehaviour
 /// <summary>Lays its children out in cells, row by row (Horizontal) or column by column (Vertical), from the top-left.</summary>
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement { Horizontal, Vertical }
+    public enum Arrangement { Horizontal }
 
     public delegate void OnReposition();
 

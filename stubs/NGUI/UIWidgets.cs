@@ -26,7 +26,7 @@ public class UIGeometry
 
 public class UIWidget : UIRect
 {
-    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+    public enum Pivot { TopLeft, Top, Left = 3, Center }
 
     public delegate void OnDimensionsChanged();
     public delegate void OnPostFillCallback(UIWidget widget, int bufferOffset, List<Vector3> verts, List<Vector2> uvs, List<Color> cols);
@@ -49,7 +49,6 @@ public class UIWidget : UIRect
     public int height { get => mHeight; set => SetSize(mWidth, Mathf.Max(value, 2)); }
     public int depth { get => mDepth; set => mDepth = value; }
     public Pivot pivot { get => mPivot; set { if (mPivot != value) { mPivot = value; MarkAsChanged(); } } }
-    public Color color { get => mColor; set { if (mColor != value) { mColor = value; MarkAsChanged(); } } }
     public Vector2 pivotOffset => NGUIMath.GetPivotOffset(mPivot);
     public virtual Material material { get => mMat; set { mMat = value; MarkAsChanged(); } }
     public virtual Texture mainTexture { get => mMat != null ? mMat.mainTexture : null; set { } }
@@ -105,7 +104,7 @@ public class UIWidget : UIRect
 public class UISpriteData
 {
     public string name = "Sprite";
-    public int x, y, width, height;
+    public int width, height;
 }
 
 /// <summary>A sprite atlas: a list of named sprites.</summary>
@@ -186,11 +185,8 @@ public class UILabel : UIWidget
     public NGUIText.Alignment alignment { get => mAlignment; set { if (mAlignment != value) { mAlignment = value; MarkAsChanged(); } } }
     public int spacingX { get => mSpacingX; set { if (mSpacingX != value) { mSpacingX = value; MarkAsChanged(); } } }
     public int spacingY { get => mSpacingY; set { if (mSpacingY != value) { mSpacingY = value; MarkAsChanged(); } } }
-    public int maxLineCount { get => mMaxLineCount; set { if (mMaxLineCount != value) { mMaxLineCount = Mathf.Max(value, 0); MarkAsChanged(); } } }
-    public bool supportEncoding { get => mEncoding; set { if (mEncoding != value) { mEncoding = value; MarkAsChanged(); } } }
     /// <summary>The text as wrapped (line breaks added) and clamped to the label's size.</summary>
     public string processedText { get { if (!mProcessed) ProcessText(); return mProcessedText; } }
-    public Vector2 printedSize { get { if (!mProcessed) ProcessText(); return mPrintedSize; } }
 
     /// <summary>The Resize modes re-process at once, so width/height read back the printed size.</summary>
     public override void MarkAsChanged()

@@ -68,7 +68,6 @@ namespace LuaInterface
         public LuaState luaState;
 
         void Update() => luaState?.CallGlobal("UpdateBeat", Time.deltaTime, Time.unscaledDeltaTime);
-        void FixedUpdate() => luaState?.CallGlobal("FixedUpdateBeat", Time.fixedDeltaTime);
 
         void LateUpdate()
         {

@@ -1,18 +1,12 @@
 // Stand-in for UnityEngine's Application (engine not available): data/streaming/persistent/cache paths
-// (settable by the host and tests), platform facts, the log events fed by Debug, Quit (ends the host's
-// loop) and OpenURL.
+// (settable by the host and tests), the log events fed by Debug, and Quit (ends the host's loop).
 using System;
 using System.Collections.Concurrent;
 using System.IO;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11,
-        LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17, WSAPlayerX86 = 18, WSAPlayerX64 = 19, WSAPlayerARM = 20
-    }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { ReachableViaLocalAreaNetwork = 2 }
 
     public static class Application
     {
@@ -31,11 +25,8 @@ namespace UnityEngine
         }
         public static string temporaryCachePath { get => s_cache ?? Default("Cache"); set => s_cache = value; }
 
-        public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
         public static bool isPlaying => true;
         public static bool isEditor => false;
-        public static string version { get; set; } = "1.0.0";
-        public static string identifier { get; set; } = "com.game.client";
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
@@ -67,16 +58,13 @@ namespace UnityEngine
         }
 
         public static void Quit() => EngineHost.QuitRequested = true;
-        /// <summary>URLs opened by the game (no browser here).</summary>
-        public static readonly System.Collections.Generic.List<string> OpenedURLs = new System.Collections.Generic.List<string>();
-        public static void OpenURL(string url) { OpenedURLs.Add(url); Debug.Log("OpenURL: " + url); }
 
         internal static void ResetState()
         {
             logMessageReceived = null; logMessageReceivedThreaded = null;
             s_mainThread = Environment.CurrentManagedThreadId;
             while (s_pending.TryDequeue(out _)) { }
-            targetFrameRate = -1; runInBackground = false; OpenedURLs.Clear();
+            targetFrameRate = -1; runInBackground = false;
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         }
     }

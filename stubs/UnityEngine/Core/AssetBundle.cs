@@ -15,10 +15,6 @@ namespace UnityEngine
         internal AssetBundle m_bundle;
         public AssetBundle assetBundle => m_bundle;
     }
-    public class AssetBundleRequest : ResourceRequest
-    {
-        public Object[] allAssets => m_asset != null ? new[] { m_asset } : new Object[0];
-    }
 
     public sealed class AssetBundle : Object
     {
@@ -53,7 +49,6 @@ namespace UnityEngine
         }
 
         public static AssetBundle LoadFromFile(string path) => LoadFromFile(path, 0, 0);
-        public static AssetBundle LoadFromFile(string path, uint crc) => LoadFromFile(path, crc, 0);
         public static AssetBundle LoadFromFile(string path, uint crc, ulong offset)
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path)) { Debug.LogError("Unable to open archive file: " + path); return null; }
@@ -62,14 +57,9 @@ namespace UnityEngine
             return Open(data, Path.GetFullPath(path), NameFor(path));
         }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path) => LoadFromFileAsync(path, 0, 0);
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) => LoadFromFileAsync(path, crc, 0);
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc, ulong offset) => new AssetBundleCreateRequest { m_bundle = LoadFromFile(path, crc, offset), m_done = true };
         public static AssetBundle LoadFromMemory(byte[] binary) => LoadFromMemory(binary, 0);
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc) => binary == null ? null : Open(binary, null, "");
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) => LoadFromMemoryAsync(binary, 0);
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) => new AssetBundleCreateRequest { m_bundle = LoadFromMemory(binary, crc), m_done = true };
-        public static IEnumerable<AssetBundle> GetAllLoadedAssetBundles() => s_loaded.ToArray();
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var b in s_loaded.ToArray()) b.Unload(unloadAllObjects); }
 
         ZipArchiveEntry Find(string name)
         {
@@ -94,16 +84,10 @@ namespace UnityEngine
             }
         }
 
-        public bool Contains(string name) => Find(name) != null;
-        public string[] GetAllAssetNames() => m_zip == null ? new string[0] : m_zip.Entries.Where(e => e.Name.Length > 0).Select(e => e.FullName.ToLowerInvariant()).ToArray();
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
         public T LoadAsset<T>(string name) where T : Object => LoadAsset(name, typeof(T)) as T;
         public Object LoadAsset(string name, Type type) { var e = Find(name); return e == null ? null : Load(e, type); }
-        public AssetBundleRequest LoadAssetAsync(string name) => LoadAssetAsync(name, typeof(Object));
-        public AssetBundleRequest LoadAssetAsync<T>(string name) => LoadAssetAsync(name, typeof(T));
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest { m_asset = LoadAsset(name, type), m_done = true };
         public Object[] LoadAllAssets() => LoadAllAssets(typeof(Object));
-        public T[] LoadAllAssets<T>() where T : Object => LoadAllAssets(typeof(T)).Cast<T>().ToArray();
         public Object[] LoadAllAssets(Type type) => m_zip == null ? new Object[0] : m_zip.Entries.Where(e => e.Name.Length > 0).Select(e => Load(e, type)).Where(o => o != null).ToArray();
 
         public void Unload(bool unloadAllLoadedObjects)

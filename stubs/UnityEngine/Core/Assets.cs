@@ -132,12 +132,6 @@ namespace UnityEngine
         }
     }
 
-    public class ResourceRequest : AsyncOperation
-    {
-        internal Object m_asset;
-        public Object asset => m_asset;
-    }
-
     public static class Resources
     {
         static readonly Dictionary<(string, Type), Object> s_cache = new Dictionary<(string, Type), Object>();
@@ -157,9 +151,6 @@ namespace UnityEngine
             if (o != null) s_cache[(full, systemTypeInstance)] = o;
             return o;
         }
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-        public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { m_asset = Load(path, type), m_done = true };
         public static void UnloadAsset(Object assetToUnload)
         {
             foreach (var k in s_cache.Where(kv => kv.Value == (object)assetToUnload).Select(kv => kv.Key).ToArray()) s_cache.Remove(k);
@@ -192,14 +183,6 @@ namespace UnityEngine
             ContractResolver = new FieldsOnly(), ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor,
             ObjectCreationHandling = ObjectCreationHandling.Replace, ReferenceLoopHandling = ReferenceLoopHandling.Ignore,
         };
-        public static string ToJson(object obj) => ToJson(obj, false);
-        public static string ToJson(object obj, bool prettyPrint) => obj == null ? "" : JsonConvert.SerializeObject(obj, prettyPrint ? Formatting.Indented : Formatting.None, s_settings);
-        public static T FromJson<T>(string json) => (T)FromJson(json, typeof(T));
-        public static object FromJson(string json, Type type)
-        {
-            if (typeof(Object).IsAssignableFrom(type)) throw new ArgumentException("Cannot deserialize JSON to new instances of type '" + type.Name + ".'");
-            return string.IsNullOrEmpty(json) ? (type.IsValueType ? Activator.CreateInstance(type) : null) : JsonConvert.DeserializeObject(json, type, s_settings);
-        }
         public static void FromJsonOverwrite(string json, object objectToOverwrite)
         {
             if (objectToOverwrite == null) throw new ArgumentNullException(nameof(objectToOverwrite));
@@ -216,7 +199,6 @@ namespace UnityEditor
         static readonly Dictionary<(string, Type), UnityEngine.Object> s_cache = new Dictionary<(string, Type), UnityEngine.Object>();
         internal static void ResetState() => s_cache.Clear();
         public static T LoadAssetAtPath<T>(string assetPath) where T : UnityEngine.Object => LoadAssetAtPath(assetPath, typeof(T)) as T;
-        public static UnityEngine.Object LoadMainAssetAtPath(string assetPath) => LoadAssetAtPath(assetPath, typeof(UnityEngine.Object));
         public static UnityEngine.Object LoadAssetAtPath(string assetPath, Type type)
         {
             if (string.IsNullOrEmpty(assetPath)) return null;

@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine's yield instructions (engine not available): Coroutine, WaitForSeconds,
-// WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate, WaitUntil/WaitWhile,
-// CustomYieldInstruction and AsyncOperation; Engine steps coroutines through them each frame.
+// WaitForEndOfFrame, CustomYieldInstruction and AsyncOperation; Engine steps coroutines through them each frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,7 +26,6 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
     }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -35,24 +33,6 @@ namespace UnityEngine
         public object Current => null;
         public bool MoveNext() => keepWaiting;
         public virtual void Reset() { }
-    }
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        readonly float m_until;
-        public WaitForSecondsRealtime(float time) { m_until = Time.realtimeSinceStartup + time; }
-        public override bool keepWaiting => Time.realtimeSinceStartup < m_until;
-    }
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_pred;
-        public WaitUntil(Func<bool> predicate) { m_pred = predicate; }
-        public override bool keepWaiting => !m_pred();
-    }
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_pred;
-        public WaitWhile(Func<bool> predicate) { m_pred = predicate; }
-        public override bool keepWaiting => m_pred();
     }
 
     /// <summary>An operation finishing over frames; subclasses say when they are done through IsDone.</summary>
@@ -64,14 +44,7 @@ namespace UnityEngine
         internal float m_progress;
         public bool isDone => IsDone();
         public float progress => isDone ? 1f : m_progress;
-        public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
         internal virtual bool IsDone() => m_done;
-        public event Action<AsyncOperation> completed
-        {
-            add { if (m_fired) value?.Invoke(this); else { m_completed += value; Engine.Watch(this); } }
-            remove => m_completed -= value;
-        }
         /// <summary>Raises completed once the operation is done; true when it is finished.</summary>
         internal bool Poll()
         {

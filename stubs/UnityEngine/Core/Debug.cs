@@ -56,27 +56,11 @@ namespace UnityEngine
 
         static string Str(object m) => m == null ? "Null" : m.ToString();
         public static void Log(object message) => unityLogger.LogFormat(LogType.Log, null, "{0}", Str(message));
-        public static void Log(object message, Object context) => unityLogger.LogFormat(LogType.Log, context, "{0}", Str(message));
         public static void LogFormat(string format, params object[] args) => unityLogger.LogFormat(LogType.Log, null, format, args);
-        public static void LogFormat(Object context, string format, params object[] args) => unityLogger.LogFormat(LogType.Log, context, format, args);
         public static void LogWarning(object message) => unityLogger.LogFormat(LogType.Warning, null, "{0}", Str(message));
-        public static void LogWarning(object message, Object context) => unityLogger.LogFormat(LogType.Warning, context, "{0}", Str(message));
-        public static void LogWarningFormat(string format, params object[] args) => unityLogger.LogFormat(LogType.Warning, null, format, args);
-        public static void LogWarningFormat(Object context, string format, params object[] args) => unityLogger.LogFormat(LogType.Warning, context, format, args);
         public static void LogError(object message) => unityLogger.LogFormat(LogType.Error, null, "{0}", Str(message));
-        public static void LogError(object message, Object context) => unityLogger.LogFormat(LogType.Error, context, "{0}", Str(message));
-        public static void LogErrorFormat(string format, params object[] args) => unityLogger.LogFormat(LogType.Error, null, format, args);
-        public static void LogErrorFormat(Object context, string format, params object[] args) => unityLogger.LogFormat(LogType.Error, context, format, args);
         public static void LogException(Exception exception) => unityLogger.LogException(exception, null);
         public static void LogException(Exception exception, Object context) => unityLogger.LogException(exception, context);
-        public static void LogAssertion(object message) => unityLogger.LogFormat(LogType.Assert, null, "{0}", Str(message));
-        public static void Assert(bool condition) { if (!condition) LogAssertion("Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) LogAssertion(message); }
-        public static void Assert(bool condition, string message) { if (!condition) LogAssertion(message); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f, bool depthTest = true) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f, bool depthTest = true) { }
     }
 }
 
@@ -85,6 +69,5 @@ namespace UnityEngine
     public class UnityException : Exception
     {
         public UnityException() { }
-        public UnityException(string message) : base(message) { }
     }
 }

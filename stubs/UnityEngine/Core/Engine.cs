@@ -32,7 +32,6 @@ namespace UnityEngine
         public static void Frame(float dt = 1f / 30)
         {
             Time.Advance(dt);
-            Input.BeginFrame();
             Application.FlushThreadedLogs();
             foreach (var mb in Engine.Behaviours())
                 if (!mb.m_started && mb.isActiveAndEnabled && mb.m_gameObject.Live && !mb.m_destroyed)
@@ -74,7 +73,6 @@ namespace UnityEngine
 
         internal static GameObject[] SceneObjects() => s_objects.Where(g => !g.m_isAsset && !g.m_destroyed).ToArray();
         internal static IEnumerable<MonoBehaviour> Behaviours() => SceneObjects().SelectMany(g => g.m_components.OfType<MonoBehaviour>().ToArray());
-        internal static void Watch(AsyncOperation op) { if (!s_watched.Contains(op)) s_watched.Add(op); }
 
         /// <summary>Finds a type across loaded assemblies by full name, then by simple name.</summary>
         internal static Type FindType(string name)

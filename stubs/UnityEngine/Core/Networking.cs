@@ -21,7 +21,7 @@ namespace UnityEngine.Networking
     public class UnityWebRequest : IDisposable
     {
         public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
-        public const string kHttpVerbGET = "GET", kHttpVerbHEAD = "HEAD", kHttpVerbPOST = "POST", kHttpVerbPUT = "PUT", kHttpVerbCREATE = "CREATE", kHttpVerbDELETE = "DELETE";
+        public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
         static readonly HttpClient s_http = new HttpClient(new SocketsHttpHandler { AllowAutoRedirect = true }) { Timeout = Timeout.InfiniteTimeSpan };
 
         readonly Dictionary<string, string> m_reqHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -30,7 +30,6 @@ namespace UnityEngine.Networking
         volatile bool m_done, m_sent;
         long m_downloaded, m_contentLength = -1;
 
-        public UnityWebRequest() { }
         public UnityWebRequest(string url) { this.url = url; }
         public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
         public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
@@ -39,15 +38,12 @@ namespace UnityEngine.Networking
         public string url { get; set; }
         public string method { get; set; } = kHttpVerbGET;
         public int timeout { get; set; }
-        public bool chunkedTransfer { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         public UploadHandler uploadHandler { get; set; }
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
         public bool disposeUploadHandlerOnDispose { get; set; } = true;
         public bool isDone => m_done;
         public Result result { get; private set; } = Result.InProgress;
-        public bool isNetworkError => result == Result.ConnectionError;
-        public bool isHttpError => result == Result.ProtocolError;
         public string error { get; private set; }
         public long responseCode { get; private set; }
         public ulong downloadedBytes => (ulong)Interlocked.Read(ref m_downloaded);
@@ -62,8 +58,6 @@ namespace UnityEngine.Networking
         }
 
         public void SetRequestHeader(string name, string value) => m_reqHeaders[name] = value;
-        public string GetResponseHeader(string name) => m_respHeaders != null && m_respHeaders.TryGetValue(name, out var v) ? v : null;
-        public Dictionary<string, string> GetResponseHeaders() => m_respHeaders == null ? null : new Dictionary<string, string>(m_respHeaders);
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
@@ -147,17 +141,6 @@ namespace UnityEngine.Networking
             if (disposeDownloadHandlerOnDispose) downloadHandler?.Dispose();
             if (disposeUploadHandlerOnDispose) uploadHandler?.Dispose();
         }
-
-        public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
-        public static UnityWebRequest Head(string uri) => new UnityWebRequest(uri, kHttpVerbHEAD);
-        public static UnityWebRequest Post(string uri, string postData) =>
-            new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(Encoding.UTF8.GetBytes(WWWForm.Escape(postData))) { contentType = "application/x-www-form-urlencoded" });
-        public static UnityWebRequest Post(string uri, WWWForm formData)
-        {
-            var r = new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(formData.data));
-            foreach (var h in formData.headers) r.SetRequestHeader(h.Key, h.Value);
-            return r;
-        }
     }
 
     public abstract class UploadHandler : IDisposable
@@ -181,7 +164,6 @@ namespace UnityEngine.Networking
         internal virtual void Fail() { isDone = true; }
         public bool isDone { get; protected set; }
         public virtual byte[] data => null;
-        public virtual string text => data == null ? null : Encoding.UTF8.GetString(data);
         public virtual void Dispose() { }
     }
 
@@ -190,7 +172,6 @@ namespace UnityEngine.Networking
         protected readonly MemoryStream m_buf = new MemoryStream();
         internal override void Receive(byte[] buffer, int count) { lock (m_lock) m_buf.Write(buffer, 0, count); }
         public override byte[] data { get { lock (m_lock) return m_buf.ToArray(); } }
-        public static string GetContent(UnityWebRequest www) => www.downloadHandler?.text;
     }
 
     public sealed class DownloadHandlerFile : DownloadHandler
@@ -224,9 +205,6 @@ namespace UnityEngine.Networking
         readonly Hash128 m_hash;
         AssetBundle m_bundle;
         bool m_made;
-        public DownloadHandlerAssetBundle(string url, uint crc) { }
-        public DownloadHandlerAssetBundle(string url, uint version, uint crc) : this(url, new Hash128(0, 0, 0, version), crc) { }
-        public DownloadHandlerAssetBundle(string url, Hash128 hash, uint crc) : this(url, new CachedAssetBundle(Caching.NameFromUrl(url), hash), crc) { }
         public DownloadHandlerAssetBundle(string url, CachedAssetBundle cachedBundle, uint crc) { m_cacheName = cachedBundle.name; m_hash = cachedBundle.hash; }
         string CacheFile => m_cacheName == null || !m_hash.isValid ? null : Caching.FileFor(m_cacheName, m_hash);
         internal bool TryFromCache()
@@ -253,14 +231,11 @@ namespace UnityEngine.Networking
                 return m_bundle = AssetBundle.LoadFromMemory(data);
             }
         }
-        public override string text => null;
-        public static AssetBundle GetContent(UnityWebRequest www) => (www.downloadHandler as DownloadHandlerAssetBundle)?.assetBundle;
     }
 
     public sealed class DownloadHandlerTexture : DownloadHandlerBuffer
     {
         Texture2D m_tex;
-        public DownloadHandlerTexture() { }
         public DownloadHandlerTexture(bool readable) { }
         /// <summary>A blank texture sized from the downloaded image (PNG header), made on first access.</summary>
         public Texture2D texture => isDone ? m_tex ??= (Texture2D)AssetLoader.CreateBlank(typeof(Texture2D), "", data) : null;
@@ -269,10 +244,6 @@ namespace UnityEngine.Networking
 
     public static class UnityWebRequestAssetBundle
     {
-        public static UnityWebRequest GetAssetBundle(string uri) => GetAssetBundle(uri, 0u);
-        public static UnityWebRequest GetAssetBundle(string uri, uint crc) => Make(uri, new DownloadHandlerAssetBundle(uri, crc));
-        public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) => Make(uri, new DownloadHandlerAssetBundle(uri, version, crc));
-        public static UnityWebRequest GetAssetBundle(string uri, Hash128 hash, uint crc) => Make(uri, new DownloadHandlerAssetBundle(uri, hash, crc));
         public static UnityWebRequest GetAssetBundle(string uri, CachedAssetBundle cachedAssetBundle, uint crc) => Make(uri, new DownloadHandlerAssetBundle(uri, cachedAssetBundle, crc));
         static UnityWebRequest Make(string uri, DownloadHandler h) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, h, null);
     }
@@ -288,46 +259,11 @@ namespace UnityEngine
 {
     using UnityEngine.Networking;
 
-    public class WWWForm
-    {
-        readonly List<(string name, byte[] value, string file, string mime)> m_fields = new List<(string, byte[], string, string)>();
-        readonly string m_boundary = "----UnityBoundary" + Guid.NewGuid().ToString("N");
-        bool Multipart => m_fields.Any(f => f.file != null);
-        internal static string Escape(string s) => Uri.EscapeDataString(s ?? "").Replace("%20", "+");
-
-        public void AddField(string fieldName, string value) => m_fields.Add((fieldName, Encoding.UTF8.GetBytes(value ?? ""), null, null));
-        public void AddField(string fieldName, string value, Encoding e) => m_fields.Add((fieldName, e.GetBytes(value ?? ""), null, null));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null) =>
-            m_fields.Add((fieldName, contents, fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream"));
-        public Dictionary<string, string> headers => new Dictionary<string, string>
-        { ["Content-Type"] = Multipart ? "multipart/form-data; boundary=\"" + m_boundary + "\"" : "application/x-www-form-urlencoded" };
-        public byte[] data
-        {
-            get
-            {
-                if (!Multipart) return Encoding.UTF8.GetBytes(string.Join("&", m_fields.Select(f => Escape(f.name) + "=" + Escape(Encoding.UTF8.GetString(f.value)))));
-                var ms = new MemoryStream();
-                void W(string s) { var b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length); }
-                foreach (var f in m_fields)
-                {
-                    W("--" + m_boundary + "\r\nContent-Disposition: form-data; name=\"" + f.name + "\"" + (f.file != null ? "; filename=\"" + f.file + "\"\r\nContent-Type: " + f.mime : "") + "\r\n\r\n");
-                    ms.Write(f.value, 0, f.value.Length);
-                    W("\r\n");
-                }
-                W("--" + m_boundary + "--\r\n");
-                return ms.ToArray();
-            }
-        }
-    }
-
     /// <summary>The old web API, over UnityWebRequest.</summary>
     public class WWW : CustomYieldInstruction, IDisposable
     {
         readonly UnityWebRequest m_req;
         public WWW(string url) : this(url, null, null) { }
-        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
@@ -339,11 +275,9 @@ namespace UnityEngine
         public string url { get; }
         public bool isDone => m_req.isDone;
         public override bool keepWaiting => !m_req.isDone;
-        public float progress => m_req.downloadProgress;
         public string error => !m_req.isDone || m_req.result == UnityWebRequest.Result.Success ? null : m_req.error;
         public byte[] bytes => m_req.isDone ? m_req.downloadHandler.data ?? new byte[0] : new byte[0];
         public string text => m_req.isDone ? Encoding.UTF8.GetString(bytes) : "";
-        public Texture2D texture => (Texture2D)AssetLoader.CreateBlank(typeof(Texture2D), "", bytes);
         public void Dispose() => m_req.Dispose();
     }
 }

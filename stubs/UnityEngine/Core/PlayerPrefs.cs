@@ -55,12 +55,8 @@ namespace UnityEngine
         public static int GetInt(string key) => Get(key, 0);
         public static int GetInt(string key, int defaultValue) => Get(key, defaultValue);
         public static float GetFloat(string key) => Get(key, 0f);
-        public static float GetFloat(string key, float defaultValue) => Get(key, defaultValue);
         public static string GetString(string key) => Get(key, "");
         public static string GetString(string key, string defaultValue) => Get(key, defaultValue);
-        public static bool HasKey(string key) { lock (s_lock) return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (s_lock) if (Values.Remove(key)) Write(); }
-        public static void DeleteAll() { lock (s_lock) { Values.Clear(); Write(); } }
         public static void Save() { lock (s_lock) Write(); }
     }
 }

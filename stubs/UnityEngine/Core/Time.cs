@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine's Time, Screen, SleepTimeout and SystemInfo (engine not available): time
-// advances by the frames EngineHost.Frame runs; the screen size is settable; system values come from
-// this machine.
+// advances by the frames EngineHost.Frame runs; the screen size is settable; SystemInfo answers the
+// texture support the code asks about.
 using System;
 using System.Diagnostics;
 
@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float timeSinceLevelLoad => time - s_levelLoad;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 1f / 3;
         public static float timeScale { get; set; } = 1f;
@@ -51,7 +50,6 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static bool fullScreen { get; set; }
         public static DisplayInfo mainWindowDisplayInfo => new DisplayInfo { width = width, height = height, name = "Display 1" };
-        public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; fullScreen = fullscreen; }
         internal static void ResetState() { width = 1920; height = 1080; dpi = 96f; sleepTimeout = SleepTimeout.SystemSetting; fullScreen = false; }
     }
 
@@ -59,18 +57,6 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        /// <summary>Stable for this machine and user.</summary>
-        public static string deviceUniqueIdentifier =>
-            Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName + "|" + Environment.UserName))).ToLowerInvariant();
-        public static string deviceName => Environment.MachineName;
-        public static string deviceModel => System.Runtime.InteropServices.RuntimeInformation.OSArchitecture + " PC";
-        public static string operatingSystem => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
-        public static int processorCount => Environment.ProcessorCount;
-        public static string processorType => System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString();
-        public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
-        public static string graphicsDeviceName => "Stand-in Graphics Device";
-        public static string graphicsDeviceVendor => "None";
-        public static int graphicsMemorySize => 1024;
         public static CopyTextureSupport copyTextureSupport => CopyTextureSupport.Basic | CopyTextureSupport.Copy3D | CopyTextureSupport.DifferentTypes | CopyTextureSupport.TextureToRT | CopyTextureSupport.RTToTexture;
         public static bool SupportsRenderTextureFormat(RenderTextureFormat format) => true;
     }

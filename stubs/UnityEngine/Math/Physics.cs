@@ -9,22 +9,16 @@ namespace UnityEngine
 {
     public static class Physics
     {
-        public const int DefaultRaycastLayers = -5, AllLayers = -1, IgnoreRaycastLayer = 4;
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
+        public const int DefaultRaycastLayers = -5;
         public static bool queriesHitTriggers { get; set; } = true;
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) => Raycast(new Ray(origin, direction), out _, maxDistance, layerMask);
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) => Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        public static bool Raycast(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) => Raycast(ray, out _, maxDistance, layerMask);
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
             hitInfo = RaycastAll(ray, maxDistance, layerMask).OrderBy(h => h.distance).FirstOrDefault();
             return hitInfo.collider != null;
         }
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) => Hits(ray, maxDistance, layerMask).ToArray();
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) => RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers) => Linecast(start, end, out _, layerMask);
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask = DefaultRaycastLayers) => Raycast(start, end - start, out hitInfo, (end - start).magnitude, layerMask);
 
         static IEnumerable<RaycastHit> Hits(Ray ray, float maxDistance, int layerMask)
         {
@@ -38,8 +32,6 @@ namespace UnityEngine
     public struct PhysicsScene : IEquatable<PhysicsScene>
     {
         int m_Handle;
-        public bool IsValid() => true;
-        public bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = Physics.DefaultRaycastLayers) => Physics.Raycast(origin, direction, maxDistance, layerMask);
         public bool Equals(PhysicsScene o) => m_Handle == o.m_Handle;
         public override bool Equals(object o) => o is PhysicsScene s && Equals(s);
         public override int GetHashCode() => m_Handle;
@@ -48,15 +40,11 @@ namespace UnityEngine
     // one contact pair handed to a contact-modification callback (never raised: nothing collides)
     public struct ModifiableContactPair
     {
-        public int bodyInstanceID { get; set; }
-        public int otherBodyInstanceID { get; set; }
-        public int contactCount { get; set; }
     }
 
     public static class GeometryUtility
     {
         public static Plane[] CalculateFrustumPlanes(Camera camera) => CalculateFrustumPlanes(camera.projectionMatrix * camera.worldToCameraMatrix);
-        public static void CalculateFrustumPlanes(Camera camera, Plane[] planes) => CalculateFrustumPlanes(camera.projectionMatrix * camera.worldToCameraMatrix, planes);
         public static Plane[] CalculateFrustumPlanes(Matrix4x4 worldToProjectionMatrix)
         {
             var planes = new Plane[6];

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's Camera (engine not available): values are kept and the view/projection
-// maths (world/screen/viewport conversion, rays) is computed for real; Render() renders nothing, it calls
+// maths (world/screen/viewport conversion) is computed for real; Render() renders nothing, it calls
 // the pre-cull/pre-render/post-render callbacks and messages, hands the image effects (OnRenderImage) their
 // textures and counts the renders; the player loop renders every enabled camera once a frame.
 using System;
@@ -10,9 +10,9 @@ using UnityEngine.Rendering;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    [Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
-    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
+    public enum CameraClearFlags { Skybox = 1, SolidColor }
+    [Flags] public enum DepthTextureMode { None }
+    public enum RenderingPath { UsePlayerSettings = -1, VertexLit, Forward }
 
     public partial class Camera : Behaviour
     {
@@ -22,13 +22,6 @@ namespace UnityEngine
         public static Camera main => FindObjectsOfType<Camera>().FirstOrDefault(c => c.CompareTag("MainCamera"));
         public static Camera current { get; private set; }
         public static Camera[] allCameras => FindObjectsOfType<Camera>().OrderBy(c => c.depth).ToArray();
-        public static int allCamerasCount => allCameras.Length;
-        public static int GetAllCameras(Camera[] cameras)
-        {
-            var all = allCameras; int n = Math.Min(all.Length, cameras.Length);
-            Array.Copy(all, cameras, n);
-            return n;
-        }
 
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
@@ -37,7 +30,6 @@ namespace UnityEngine
         public float orthographicSize { get; set; } = 5f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
         public RenderTexture targetTexture { get; set; }
@@ -45,11 +37,8 @@ namespace UnityEngine
         public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
         public bool allowHDR { get; set; } = true;
         public bool allowMSAA { get; set; } = true;
-        public bool useOcclusionCulling { get; set; } = true;
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public int renderCount { get; private set; }
-        public Shader replacementShader { get; private set; }
-        public string replacementTag { get; private set; }
 
         // the area rendered to, in pixels: rect of the target texture or of the screen
         public Rect pixelRect
@@ -76,7 +65,6 @@ namespace UnityEngine
             get { if (m_aspect.HasValue) return m_aspect.Value; Rect p = pixelRect; return p.height > 0f ? p.width / p.height : 1f; }
             set => m_aspect = value;
         }
-        public void ResetAspect() => m_aspect = null;
 
         Matrix4x4? m_worldToCamera, m_projection;
         // Unity's view space is right-handed: the camera looks down -z
@@ -85,7 +73,6 @@ namespace UnityEngine
             get => m_worldToCamera ?? Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse;
             set => m_worldToCamera = value;
         }
-        public void ResetWorldToCameraMatrix() => m_worldToCamera = null;
         public Matrix4x4 cameraToWorldMatrix => worldToCameraMatrix.inverse;
         public Matrix4x4 projectionMatrix
         {
@@ -98,7 +85,6 @@ namespace UnityEngine
             }
             set => m_projection = value;
         }
-        public void ResetProjectionMatrix() => m_projection = null;
 
         public Vector3 WorldToViewportPoint(Vector3 p)
         {
@@ -124,12 +110,6 @@ namespace UnityEngine
         }
         public Vector3 WorldToScreenPoint(Vector3 p) => ViewportToScreenPoint(WorldToViewportPoint(p));
         public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(ScreenToViewportPoint(p));
-        public Ray ViewportPointToRay(Vector3 p)
-        {
-            Vector3 a = ViewportToWorldPoint(new Vector3(p.x, p.y, nearClipPlane)), b = ViewportToWorldPoint(new Vector3(p.x, p.y, farClipPlane));
-            return new Ray(a, b - a);
-        }
-        public Ray ScreenPointToRay(Vector3 p) => ViewportPointToRay(ScreenToViewportPoint(p));
 
         public void Render()
         {
@@ -166,37 +146,14 @@ namespace UnityEngine
                 src = dst;
             }
         }
-        public void RenderWithShader(Shader shader, string replacementTag)
-        {
-            Shader s = replacementShader; string t = this.replacementTag;
-            SetReplacementShader(shader, replacementTag);
-            try { Render(); } finally { replacementShader = s; this.replacementTag = t; }
-        }
-        public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; this.replacementTag = replacementTag; }
-        public void ResetReplacementShader() { replacementShader = null; replacementTag = null; }
 
         readonly Dictionary<CameraEvent, List<CommandBuffer>> m_buffers = new Dictionary<CameraEvent, List<CommandBuffer>>();
-        public int commandBufferCount => m_buffers.Values.Sum(l => l.Count);
         public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
         {
             if (!m_buffers.TryGetValue(evt, out var l)) m_buffers[evt] = l = new List<CommandBuffer>();
             l.Add(buffer);
         }
         public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer) { if (m_buffers.TryGetValue(evt, out var l)) l.Remove(buffer); }
-        public void RemoveCommandBuffers(CameraEvent evt) => m_buffers.Remove(evt);
-        public void RemoveAllCommandBuffers() => m_buffers.Clear();
         public CommandBuffer[] GetCommandBuffers(CameraEvent evt) => m_buffers.TryGetValue(evt, out var l) ? l.ToArray() : new CommandBuffer[0];
-
-        public void CopyFrom(Camera other)
-        {
-            fieldOfView = other.fieldOfView; nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane;
-            orthographic = other.orthographic; orthographicSize = other.orthographicSize; depth = other.depth;
-            cullingMask = other.cullingMask; eventMask = other.eventMask; clearFlags = other.clearFlags;
-            backgroundColor = other.backgroundColor; targetTexture = other.targetTexture; depthTextureMode = other.depthTextureMode;
-            renderingPath = other.renderingPath; allowHDR = other.allowHDR; allowMSAA = other.allowMSAA;
-            useOcclusionCulling = other.useOcclusionCulling; rect = other.rect;
-            m_aspect = other.m_aspect; m_projection = other.m_projection; m_worldToCamera = other.m_worldToCamera;
-            if (transform != null && other.transform != null) { transform.position = other.transform.position; transform.rotation = other.transform.rotation; }
-        }
     }
 }

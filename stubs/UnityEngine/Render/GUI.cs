@@ -2,9 +2,9 @@
 // draw calls are counted, and a button is never clicked (no input reaches it).
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-    public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+    public enum TextAnchor { MiddleCenter = 4 }
+    public enum FontStyle { Bold = 1 }
+    public enum ScaleMode { StretchToFill, ScaleToFit = 2 }
 
     public class GUIStyleState
     {
@@ -31,11 +31,9 @@ namespace UnityEngine
     public sealed class GUISkin
     {
         public GUIStyle label { get; set; } = new GUIStyle { wordWrap = true, normal = new GUIStyleState { textColor = new Color(0.9f, 0.9f, 0.9f) } };
-        public GUIStyle box { get; set; } = new GUIStyle { alignment = TextAnchor.UpperCenter };
-        public GUIStyle button { get; set; } = new GUIStyle { alignment = TextAnchor.MiddleCenter };
     }
 
-    public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, Used = 12 }
+    public enum EventType { MouseDrag = 3, ScrollWheel = 6, Used = 12 }
 
     // the GUI event being handled; there is none outside an OnGUI call
     public sealed class Event
@@ -43,9 +41,7 @@ namespace UnityEngine
         public static Event current { get; set; }
         public EventType type { get; set; }
         public Vector2 mousePosition { get; set; }
-        public int button { get; set; }
         public bool isMouse => type <= EventType.MouseDrag || type == EventType.ScrollWheel;
-        public bool isKey => type == EventType.KeyDown || type == EventType.KeyUp;
         public void Use() => type = EventType.Used;
     }
 
@@ -58,7 +54,6 @@ namespace UnityEngine
     {
         public static GUISkin skin { get; set; } = new GUISkin();
         public static Color color { get; set; } = Color.white;
-        public static int depth { get; set; }
         public static int drawCount { get; private set; }
         public static void Label(Rect position, string text) => Label(position, text, skin.label);
         public static void Label(Rect position, string text, GUIStyle style) => drawCount++;

@@ -5,18 +5,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
+    public enum MeshTopology { }
 
     public struct BoneWeight
     {
-        public float weight0 { get; set; }
-        public float weight1 { get; set; }
-        public float weight2 { get; set; }
-        public float weight3 { get; set; }
-        public int boneIndex0 { get; set; }
-        public int boneIndex1 { get; set; }
-        public int boneIndex2 { get; set; }
-        public int boneIndex3 { get; set; }
     }
 
     public struct CombineInstance
@@ -38,47 +30,15 @@ namespace UnityEngine
 
         public Mesh() { }
         public Bounds bounds { get; set; }
-        public bool isReadable => true;
         public int vertexCount => m_vertices.Length;
         public Vector3[] vertices { get => Copy(m_vertices); set { m_vertices = Copy(value); RecalculateBounds(); } }
-        public Vector3[] normals { get => Copy(m_normals); set => m_normals = Copy(value); }
-        public Vector4[] tangents { get => Copy(m_tangents); set => m_tangents = Copy(value); }
-        public Vector2[] uv { get => Copy(m_uv); set => m_uv = Copy(value); }
-        public Vector2[] uv2 { get => Copy(m_uv2); set => m_uv2 = Copy(value); }
-        public Color[] colors { get => Copy(m_colors); set => m_colors = Copy(value); }
-        public Color32[] colors32
-        {
-            get => Array.ConvertAll(m_colors, c => (Color32)c);
-            set => m_colors = value == null ? new Color[0] : Array.ConvertAll(value, c => (Color)c);
-        }
-        public BoneWeight[] boneWeights { get => Copy(m_boneWeights); set => m_boneWeights = Copy(value); }
-        public Matrix4x4[] bindposes { get => Copy(m_bindposes); set => m_bindposes = Copy(value); }
-        public int[] triangles
-        {
-            get { var all = new List<int>(); foreach (var s in m_subMeshes) all.AddRange(s); return all.ToArray(); }
-            set { m_subMeshes = new List<int[]> { Copy(value) }; }
-        }
         public int subMeshCount
         {
             get => m_subMeshes.Count;
             set { while (m_subMeshes.Count < value) m_subMeshes.Add(new int[0]); if (value >= 1 && m_subMeshes.Count > value) m_subMeshes.RemoveRange(value, m_subMeshes.Count - value); }
         }
-        public int[] GetTriangles(int submesh) => Copy(m_subMeshes[submesh]);
-        public void SetTriangles(int[] triangles, int submesh)
-        {
-            if (submesh >= m_subMeshes.Count) subMeshCount = submesh + 1;
-            m_subMeshes[submesh] = Copy(triangles);
-        }
-        public void SetVertices(List<Vector3> inVertices) => vertices = inVertices.ToArray();
-        public void SetUVs(int channel, List<Vector2> uvs) { if (channel == 0) uv = uvs.ToArray(); else if (channel == 1) uv2 = uvs.ToArray(); }
-        public void SetColors(List<Color> inColors) => colors = inColors.ToArray();
 
         static T[] Copy<T>(T[] a) => a == null ? new T[0] : (T[])a.Clone();
-
-        public bool isDynamic { get; private set; }
-        public bool uploaded { get; private set; }
-        public void MarkDynamic() => isDynamic = true;
-        public void UploadMeshData(bool markNoLongerReadable) => uploaded = true;
 
         public void Clear() => Clear(true);
         public void Clear(bool keepVertexLayout)
@@ -94,18 +54,6 @@ namespace UnityEngine
             foreach (var v in m_vertices) { min = Vector3.Min(min, v); max = Vector3.Max(max, v); }
             var b = new Bounds(); b.SetMinMax(min, max); bounds = b;
         }
-        public void RecalculateNormals()
-        {
-            var n = new Vector3[m_vertices.Length];
-            foreach (var s in m_subMeshes)
-                for (int i = 0; i + 2 < s.Length; i += 3)
-                {
-                    Vector3 f = Vector3.Cross(m_vertices[s[i + 1]] - m_vertices[s[i]], m_vertices[s[i + 2]] - m_vertices[s[i]]);
-                    n[s[i]] += f; n[s[i + 1]] += f; n[s[i + 2]] += f;
-                }
-            for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
-            m_normals = n;
-        }
 
         internal void CopyFrom(Mesh o)
         {
@@ -117,8 +65,6 @@ namespace UnityEngine
         }
         internal override Object CloneAsset() { var c = (Mesh)base.CloneAsset(); c.CopyFrom(this); return c; }
 
-        public void CombineMeshes(CombineInstance[] combine) => CombineMeshes(combine, true, true);
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes) => CombineMeshes(combine, mergeSubMeshes, true);
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices, bool hasLightmapData = false)
         {
             var verts = new List<Vector3>(); var norms = new List<Vector3>(); var uvs = new List<Vector2>(); var uv2s = new List<Vector2>();

@@ -1,13 +1,10 @@
 // Stand-in for UnityEngine's ParticleSystem (engine not available): no particle is simulated; the play state,
-// time and the main/emission module values are kept per system (the modules are views onto the system, as in
-// Unity, so a module copied into a local still writes through).
+// time and the main module values are kept per system (the module is a view onto the system, as in Unity, so
+// a module copied into a local still writes through).
 using System;
 
 namespace UnityEngine
 {
-    public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
-    public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
-
     public sealed class ParticleSystem : Component
     {
         public struct MinMaxCurve
@@ -30,39 +27,20 @@ namespace UnityEngine
         {
             readonly ParticleSystem m_ps;
             internal MainModule(ParticleSystem ps) { m_ps = ps; }
-            public float duration { get => m_ps.m_duration; set => m_ps.m_duration = value; }
-            public bool loop { get => m_ps.m_loop; set => m_ps.m_loop = value; }
-            public bool playOnAwake { get => m_ps.m_playOnAwake; set => m_ps.m_playOnAwake = value; }
-            public MinMaxCurve startDelay { get => m_ps.m_startDelay; set => m_ps.m_startDelay = value.constant; }
-            public MinMaxCurve startLifetime { get => m_ps.m_startLifetime; set => m_ps.m_startLifetime = value.constant; }
             public MinMaxCurve startSpeed { get => m_ps.m_startSpeed; set => m_ps.m_startSpeed = value.constant; }
             public MinMaxCurve startSize { get => m_ps.m_startSize; set => m_ps.m_startSize = value.constant; }
             public MinMaxCurve startRotation { get => m_ps.m_startRotation; set => m_ps.m_startRotation = value.constant; }
             public MinMaxGradient startColor { get => m_ps.m_startColor; set => m_ps.m_startColor = value.color; }
-            public float simulationSpeed { get => m_ps.m_simulationSpeed; set => m_ps.m_simulationSpeed = value; }
-            public ParticleSystemScalingMode scalingMode { get => m_ps.m_scalingMode; set => m_ps.m_scalingMode = value; }
-            public int maxParticles { get => m_ps.m_maxParticles; set => m_ps.m_maxParticles = value; }
-        }
-        public struct EmissionModule
-        {
-            readonly ParticleSystem m_ps;
-            internal EmissionModule(ParticleSystem ps) { m_ps = ps; }
-            public bool enabled { get => m_ps.m_emissionEnabled; set => m_ps.m_emissionEnabled = value; }
-            public MinMaxCurve rateOverTime { get => m_ps.m_emissionRate; set => m_ps.m_emissionRate = value.constant; }
         }
 
         float m_duration = 5f, m_startDelay, m_startLifetime = 5f, m_startSpeed = 5f, m_startSize = 1f, m_startRotation, m_simulationSpeed = 1f, m_emissionRate = 10f;
-        bool m_loop = true, m_playOnAwake = true, m_emissionEnabled = true;
+        bool m_loop = true, m_emissionEnabled = true;
         Color m_startColor = Color.white;
-        int m_maxParticles = 1000;
-        ParticleSystemScalingMode m_scalingMode = ParticleSystemScalingMode.Local;
 
         public MainModule main => new MainModule(this);
-        public EmissionModule emission => new EmissionModule(this);
         // the pre-module properties the code still reads
         public float duration => m_duration;
         public bool loop { get => m_loop; set => m_loop = value; }
-        public bool playOnAwake { get => m_playOnAwake; set => m_playOnAwake = value; }
         public bool enableEmission { get => m_emissionEnabled; set => m_emissionEnabled = value; }
         public float emissionRate { get => m_emissionRate; set => m_emissionRate = value; }
         public float startDelay { get => m_startDelay; set => m_startDelay = value; }
@@ -70,33 +48,17 @@ namespace UnityEngine
         public float startSpeed { get => m_startSpeed; set => m_startSpeed = value; }
         public float startSize { get => m_startSize; set => m_startSize = value; }
         public float startRotation { get => m_startRotation; set => m_startRotation = value; }
-        public Color startColor { get => m_startColor; set => m_startColor = value; }
-        public float playbackSpeed { get => m_simulationSpeed; set => m_simulationSpeed = value; }
 
         bool m_playing, m_paused;
-        public bool isPlaying => m_playing && !m_paused;
         public bool isPaused => m_paused;
-        public bool isStopped => !m_playing && !m_paused;
-        public bool isEmitting => m_playing && !m_paused && m_emissionEnabled;
         public float time { get; set; }
-        public int particleCount => 0;
 
         ParticleSystem[] Targets(bool withChildren) => withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this };
-        public void Play() => Play(true);
         public void Play(bool withChildren) { foreach (var p in Targets(withChildren)) { if (!p.m_paused) p.time = 0f; p.m_playing = true; p.m_paused = false; } }
-        public void Pause() => Pause(true);
         public void Pause(bool withChildren) { foreach (var p in Targets(withChildren)) if (p.m_playing) p.m_paused = true; }
-        public void Stop() => Stop(true);
-        public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior = ParticleSystemStopBehavior.StopEmitting)
-        {
-            foreach (var p in Targets(withChildren)) { p.m_playing = false; p.m_paused = false; p.time = 0f; }
-        }
-        public void Clear() => Clear(true);
-        public void Clear(bool withChildren) { }
         public bool IsAlive() => IsAlive(true);
         public bool IsAlive(bool withChildren) { foreach (var p in Targets(withChildren)) if (p.m_playing) return true; return false; }
         // advances the system's time (simulation speed applies) and leaves it paused, as Unity does
-        public void Simulate(float t) => Simulate(t, true, true);
         public void Simulate(float t, bool withChildren) => Simulate(t, withChildren, true);
         public void Simulate(float t, bool withChildren, bool restart, bool fixedTimeStep = true)
         {

@@ -6,24 +6,17 @@ using UnityEngine.Rendering;
 
 namespace UnityEngine
 {
-    public enum SkinQuality { Auto = 0, Bone1 = 1, Bone2 = 2, Bone4 = 4 }
-    public enum LineAlignment { View = 0, TransformZ = 1 }
+    public enum SkinQuality { Auto }
 
     public partial class Renderer : Component
     {
         Material[] m_materials = new Material[0];
         bool[] m_instanced = new bool[0];
-        MaterialPropertyBlock m_block;
 
-        public bool enabled { get; set; } = true;
-        public bool isVisible => enabled && gameObject != null && gameObject.activeInHierarchy;
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int sortingLayerID { get; set; }
         public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
         public bool receiveShadows { get; set; } = true;
         public bool castShadows { get => shadowCastingMode != ShadowCastingMode.Off; set => shadowCastingMode = value ? ShadowCastingMode.On : ShadowCastingMode.Off; }
-        public int lightmapIndex { get; set; } = -1;
 
         public Material[] sharedMaterials
         {
@@ -55,14 +48,6 @@ namespace UnityEngine
             get { for (int i = 0; i < m_materials.Length; i++) Instance(i); return (Material[])m_materials.Clone(); }
             set { sharedMaterials = value; for (int i = 0; i < m_instanced.Length; i++) m_instanced[i] = true; }
         }
-
-        public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.Clear(); if (m_block != null) dest.CopyFrom(m_block); }
-        public void SetPropertyBlock(MaterialPropertyBlock block)
-        {
-            if (block == null) { m_block = null; return; }
-            m_block = new MaterialPropertyBlock(); m_block.CopyFrom(block);
-        }
-        public bool HasPropertyBlock() => m_block != null && !m_block.isEmpty;
 
         // world-space box: the mesh bounds carried through the transform, else a unit cube scaled by lossyScale
         public Bounds bounds => WorldBounds();
@@ -106,12 +91,8 @@ namespace UnityEngine
         }
     }
 
-    public enum ParticleSystemRenderMode { Billboard = 0, Stretch = 1, HorizontalBillboard = 2, VerticalBillboard = 3, Mesh = 4, None = 5 }
     public class ParticleSystemRenderer : Renderer
     {
-        public ParticleSystemRenderMode renderMode { get; set; }
-        public Mesh mesh { get; set; }
-        public Material trailMaterial { get; set; }
     }
 
     public class LineRenderer : Renderer
@@ -131,24 +112,10 @@ namespace UnityEngine
             m_positions.CopyTo(0, positions, 0, n);
             return n;
         }
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public float widthMultiplier { get; set; } = 1f;
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public bool useWorldSpace { get; set; } = true;
-        public bool loop { get; set; }
     }
 
     public class TrailRenderer : Renderer
     {
-        public float time { get; set; } = 5f;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public bool emitting { get; set; } = true;
-        public void Clear() { }
     }
 
     public class MeshFilter : Component
@@ -156,15 +123,5 @@ namespace UnityEngine
         Mesh m_mesh; bool m_instanced;
         public Mesh sharedMesh { get => m_mesh; set { m_mesh = value; m_instanced = false; } }
         // the first read gives this filter its own copy of the shared mesh, as Unity does
-        public Mesh mesh
-        {
-            get
-            {
-                if (m_mesh == null) { m_mesh = new Mesh(); m_instanced = true; }
-                else if (!m_instanced) { var c = new Mesh { name = m_mesh.name + " Instance" }; c.CopyFrom(m_mesh); m_mesh = c; m_instanced = true; }
-                return m_mesh;
-            }
-            set { m_mesh = value; m_instanced = true; }
-        }
     }
 }
