@@ -211,6 +211,7 @@ namespace LuaInterface
         public static T? CheckNullable<T>(IntPtr L, int pos) where T : struct => (T?)ToVar(L, pos, typeof(T?), 1);
         public static string ToString(IntPtr L, int pos) => LuaDLL.lua_tostring(L, pos);
         public static string CheckString(IntPtr L, int pos) => (string)ToVar(L, pos, typeof(string), 1);
+        public static byte[] CheckByteBuffer(IntPtr L, int pos) => (byte[])ToVar(L, pos, typeof(byte[]), 1);
         public static string[] CheckStringArray(IntPtr L, int pos) => (string[])ToVar(L, pos, typeof(string[]), 1);
         public static T[] CheckObjectArray<T>(IntPtr L, int pos) => (T[])ToVar(L, pos, typeof(T[]), 1);
         public static LuaFunction CheckLuaFunction(IntPtr L, int pos) =>
