@@ -179,6 +179,7 @@ public class Logger : MonoBehaviour
             return;
         var data = ObjectPool.GetInstance<LogData>();
         data.type = type;
+        data.time = DateTime.Now.ToString(log_prefix);
         // A null message becomes empty so the file line never prints "null" text.
         data.msg = logString ?? "";
         data.stackTrace = stackTrace;

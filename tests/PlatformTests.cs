@@ -298,6 +298,7 @@ function SendTable(dict) DataAnalysisToSDK.Instantce:SendGameDataToSDK('Table', 
                 Logger.Log("hidden debug");
                 Frames(1);   // Logger writes its files from OnGUI
                 string logDir = Path.Combine(Application.persistentDataPath, "log");
+                Assert.Matches(@"^\d\d:\d\d:\d\d-\d{3} \n", File.ReadAllText(Path.Combine(logDir, "Error")));   // each entry starts with its time
                 Assert.Contains("kept error", File.ReadAllText(Path.Combine(logDir, "Error")));
                 string warnings = File.ReadAllText(Path.Combine(logDir, "Warning"));
                 Assert.Contains("shown warning", warnings);

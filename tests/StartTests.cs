@@ -152,6 +152,12 @@ namespace Tests
             Frames(BundleManager.CacheTime + 5);
             Assert.False(assets.IsAssetLoaded("UI/Hello"));
 
+            assets.GetAssetAsync("UI/Hello", onDone);   // cancelled before it arrives: both references go back
+            assets.ReleaseAsset("UI/Hello", onDone);
+            Assert.Equal(0, BundleManager.GetBundleInfo("ui/hello", false).reference);
+            Frames(BundleManager.CacheTime + 5);
+            Assert.False(assets.IsAssetLoaded("UI/Hello"));
+
             Assert.Null(assets.GetAsset("UI/Missing", "nothing"));
             Assert.Contains(Logs, l => l.ToLower().Contains("ui/missing"));
         }

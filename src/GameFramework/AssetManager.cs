@@ -109,6 +109,7 @@ namespace GameFramework
                     {
                         _asyncCallbackDic.Remove(path);
                         BundleManager.UnloadBundle(path, _OnBundleLoaded, false);
+                        BundleManager.ReleaseBundle(path, 1, false);
                     }
                     else
                     {
