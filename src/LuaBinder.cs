@@ -20,9 +20,12 @@ public static class LuaBinder
 		Core_Utilities_UIUtilWrap.Register(L);
 		DataAnalysisToSDKWrap.Register(L);
 		Downloader_DownloadConfigurationWrap.Register(L);
+		ForbidStringWrap.Register(L);
 		GameConfigWrap.Register(L);
 		GameFramework_AssetManagerWrap.Register(L);
 		GameFramework_BundleManagerWrap.Register(L);
+		GameFramework_ReflechInvokeWrap.Register(L);
+		LogHelpWrap.Register(L);
 		MyUICenterOnChildWrap.Register(L);
 		NcCurveAnimationWrap.Register(L);
 		SymbolLabelWrap.Register(L);

@@ -135,10 +135,22 @@ function Translate(text) v:TextTranslate(text, 1, 2) end
             Assert.Equal(1, Count("tt true 1 later 2 [2] later"));
         }
 
+        // Lua reaches the platform as the game does: ReflechInvoke's event callback and
+        // CallPlatformMethod("PCGame.WinSDK", ...); CallStaticMethod passes an argument list itself.
+        const string PlatformLua = @"
+local RI = GameFramework.ReflechInvoke
+function GameStart() RI.Instance:SetEventCallback(function(m) print('event ' .. m) end) end
+function Call(method, json) print('answer ' .. RI.Instance:CallPlatformMethod('PCGame.WinSDK', method, json)) end
+function CallStatic(method, arg)
+  local ok = RI.Instance:CallStaticMethod('PCGame.WinSDK', method, {arg})
+  print('static ' .. tostring(ok) .. ' ' .. tostring(RI.Instance.ResultTemp))
+end
+";
+
         [Fact]
         public void PcPlatformLogsInPaysAndStartsTheLauncherOnQuit()
         {
-            WriteData(Launch, "function GameStart() end function OnPlatformEvent(m) print('event ' .. m) end");
+            WriteData(Launch, PlatformLua);
             byte[] png = { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, 120, 0, 0, 0, 90, 8, 2, 0, 0, 0 };
             List<string> asked = new List<string>();
             using HttpListener http = Serve(r => { lock (asked) asked.Add(r.Url.PathAndQuery); return png; }, out string url);
@@ -147,9 +159,11 @@ function Translate(text) v:TextTranslate(text, 1, 2) end
             void Args(params string[] a) => parse.Invoke(FlashChannelSDK.Instance, new object[] { a });
             Args("game.exe");
 
-            ReflechInvoke ri = ReflechInvoke.Instance;
-            ri.SetEventCallback(DelegateTraits<Action<string>>.Create(LuaClient.GetMainState().GetFunction("OnPlatformEvent")));
-            string Call(string method, string json = null) => ri.CallPlatformMethod("PCGame.WinSDK", method, json);
+            string Call(string method, string json = null)
+            {
+                LuaClientExtend.CallLuaFunction("Call", method, json);
+                return Logs.Last(l => l.StartsWith("answer ")).Substring("answer ".Length);
+            }
             Assert.Equal("{\"code\":1}", Call("AutoLogin"));
             Assert.Contains("event {\"event\":\"LoginSuccess\"}", Logs);
             Assert.Equal("{\"code\":1,\"data\":\"fc\"}", Call("GetPf"));
@@ -168,7 +182,8 @@ function Translate(text) v:TextTranslate(text, 1, 2) end
                 Until(() => Logs.Exists(l => l.StartsWith("event {\"event\":\"LoginFail\"")));
                 Assert.Contains("event {\"event\":\"LoginFail\",\"msg\":\"token登录失败\"}", Logs);
 
-                Assert.Equal("{\"code\":0}", WinSDK.Pay(""));
+                LuaClientExtend.CallLuaFunction("CallStatic", "Pay", "");   // CallPlatformMethod drops an empty json
+                Assert.Contains("static true {\"code\":0}", Logs);
                 Assert.Contains("event {\"event\":\"PayFail\"}", Logs);
                 Assert.Equal("{\"code\":1}", Call("Pay", "{\"url\":\"" + url + "pay?x=2\",\"money\":\"30\",\"qq\":\"12345\"}"));
                 Assert.True(UICamera.ignoreAllEvents);
@@ -379,24 +394,40 @@ function FileMd5(path) print('fmd5 ' .. E.GetfileMD5(path)) end
             public override void Update(float delay) => calls++;
         }
 
+        // Lua makes the filter and asks for the list; UpdateBeat (every frame) polls until it is in.
+        const string ForbidLua = @"
+local ready
+function GameStart() end
+function Forbid(url) forbid = ForbidString.New() forbid:ReqForbidConfig(url) end
+function UpdateBeat()
+  if forbid and not ready and forbid:IsForbidConfigInit() then ready = true print('forbid ready') end
+end
+function Check()
+  print('isForbid ' .. tostring(forbid:IsForbid('a bad word')) .. ' ' .. tostring(forbid:IsForbid('fine words')))
+  print('replace ' .. forbid:Replace('bad and shhhit or foo'))
+end
+";
+
         [Fact]
         public void ForbiddenWordsComeFromTheServerAndABadPatternIsReportedOnce()
         {
+            WriteData(Launch, ForbidLua);
             using HttpListener http = Serve(r => Encoding.UTF8.GetBytes("1,bad\r\n2,foo[\r\n3,sh+it\nno comma\n"), out string url);
             Boot();
-            ForbidString forbid = new ForbidString();
-            forbid.ReqForbidConfig(url + "forbid.txt");
+            LuaClientExtend.CallLuaFunction("Forbid", url + "forbid.txt");
+            ForbidString forbid = (ForbidString)LuaClient.GetMainState().GetTable("_G")["forbid"];
+            Assert.True(TickManager.GetIns().IsRegister(forbid));
             CountingTick after = new CountingTick();
             TickManager.GetIns().Register(after);
-            int frames = Until(forbid.IsForbidConfigInit) + 3;
+            int frames = Until(() => Logs.Contains("forbid ready")) + 3;
             Frames(3);
 
             Assert.Equal(frames, after.calls);   // later ticks ran every frame
             Assert.False(TickManager.GetIns().IsRegister(forbid));
             Assert.Single(Logs, l => l.StartsWith("ForbidString bad pattern: 2,foo["));
-            Assert.True(forbid.IsForbid("a bad word"));
-            Assert.False(forbid.IsForbid("fine words"));
-            Assert.Equal("* and * or foo", forbid.Replace("bad and shhhit or foo"));
+            LuaClientExtend.CallLuaFunction("Check");
+            Assert.Contains("isForbid true false", Logs);
+            Assert.Contains("replace * and * or foo", Logs);
         }
 
         [Fact]
