@@ -24,6 +24,7 @@ public static class LuaBinder
 		GameConfigWrap.Register(L);
 		GameFramework_AssetManagerWrap.Register(L);
 		GameFramework_BundleManagerWrap.Register(L);
+		GameFramework_MapTerrainWrap.Register(L);
 		GameFramework_Net_TcpGameClientForLuaWrap.Register(L);
 		GameFramework_ReflechInvokeWrap.Register(L);
 		LogHelpWrap.Register(L);
