@@ -23,6 +23,8 @@ public static class LuaBinder
 		GameConfigWrap.Register(L);
 		GameFramework_AssetManagerWrap.Register(L);
 		GameFramework_BundleManagerWrap.Register(L);
+		GameFramework_LocalizeMgrWrap.Register(L);
+		GameLaunchWrap.Register(L);
 		MyUICenterOnChildWrap.Register(L);
 		NcCurveAnimationWrap.Register(L);
 		SymbolLabelWrap.Register(L);

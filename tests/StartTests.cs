@@ -52,12 +52,15 @@ namespace Tests
         [Fact]
         public void RestartDisposesLuaAndBootsAgain()
         {
+            WriteData("Res/Lua/Extra/Extra.lua", "print('extra loaded') return 7");
             Boot();
-            bool began = false;
-            GameLaunch.Instance.ReSart(() => began = true, new string[0]);
+            LuaClient.GetMainState().DoString("GameLaunch.Instance:AddLuaFolder('Lua/Extra') print('extra ' .. require('Extra'))"
+                + " GameLaunch.Instance:ReSart(function() print('began') end, {})");
             Frames(8);
 
-            Assert.True(began);
+            Assert.Equal(1, Count("extra loaded"));
+            Assert.Equal(1, Count("extra 7"));
+            Assert.Equal(1, Count("began"));
             Assert.Equal(1, Count("DisposeGame"));
             Assert.Equal(2, Count("GameStart"));
             Assert.NotNull(LuaClient.Instance);

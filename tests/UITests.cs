@@ -27,6 +27,17 @@ function ShowTip(cancel)
 end
 function CloseTip() TipUI.CloseTip() end
 
+local LM = GameFramework.LocalizeMgr
+function Localized(...)
+  local t = {LM.CurLocalize, LM.GetTranslation('确定')}
+  for _, path in ipairs({...}) do t[#t + 1] = LM.GetLocalizePath(path) end
+  print(table.concat(t, ' '))
+end
+function SwitchLanguage(lang)
+  LM.SetChangeLanguageCallback(function(l) print('language ' .. l) end)
+  LM.CurLocalize = lang
+end
+
 function HookDrag(item)
   item.onDragStart = function(go) print('drag ' .. tostring(go)) end
   item.onDragDrop = function(surface) print('drop ' .. tostring(surface)) end
@@ -115,6 +126,7 @@ end
         {
             typeof(LocalizeMgr).GetField("_curLocalize", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "CN");
             LocalizeMgr.SetChangeLanguageCallback(null);
+            Localization.language = "CN";
             LuaUIEventListener.onComClickFunction = LuaUIEventListener.onComPressFunction = null;
             UICamera.currentTouch = null;
             UICamera.hoveredObject = null;
@@ -125,26 +137,20 @@ end
         public void LocalisationFollowsTheSavedLanguage()
         {
             PlayerPrefs.SetString("LanguageKeyCN", "EN");
-            Boot();
-            Assert.Equal("EN", LocalizeMgr.CurLocalize);
-            Assert.Equal("OK", LocalizeMgr.GetTranslation("确定"));
-            Assert.Equal("ui/lang_en/tip_EN", LocalizeMgr.GetLocalizePath("ui/lang_cn/tip_cn"));
+            BootLua();
+            Lua("Localized", "ui/lang_cn/tip_cn");
+            Assert.Equal(1, Count("EN OK ui/lang_en/tip_EN"));
             WriteData("Resources/streaming_file.txt", "ui/lang_en/icon");
             BundleCfg.InitStreamingFile(null);
-            Assert.Equal("ui/lang_en/icon", LocalizeMgr.GetLocalizePath("ui/icon"));
-            Assert.Equal("ui/bg", LocalizeMgr.GetLocalizePath("ui/bg"));
+            Lua("Localized", "ui/icon", "ui/bg");
+            Assert.Equal(1, Count("EN OK ui/lang_en/icon ui/bg"));
 
-            Localization.dictionary = new Dictionary<string, string[]>
-            {
-                ["KEY"] = new[] { "English", "Chinese" },
-                ["确定"] = new[] { "OK[ASCII=10]!", "确定" },
-            };
-            Localization.language = "English";
+            Localization.language = "EN";   // NGUI's table is the shipped Resources/Localization.csv
             var label = Child(null, "ok", typeof(UILabel)).GetComponent<UILabel>();
             label.text = "确定";
             label.gameObject.AddComponent<UILocalize>();
             Frames(1);
-            Assert.Equal("OK\n!", label.text);
+            Assert.Equal("OK", label.text);
             label.text = "确定";
             label.gameObject.SetActive(false);
             label.gameObject.SetActive(true);
@@ -167,13 +173,11 @@ end
             Assert.Equal(new Vector3(10, 20, 0), title.transform.localPosition);
             Assert.Equal(0, lc.langIndex);
 
-            string changed = null;
-            LocalizeMgr.SetChangeLanguageCallback(lang => changed = lang);
-            LocalizeMgr.CurLocalize = "CN";
-            Assert.Equal("CN", changed);
+            Lua("SwitchLanguage", "CN");
+            Assert.Equal(1, Count("language CN"));
             Assert.Equal("CN", PlayerPrefs.GetString("LanguageKeyCN"));
-            Assert.Equal("确定", LocalizeMgr.GetTranslation("确定"));
-            Assert.Equal("ui/lang_cn/tip_cn", LocalizeMgr.GetLocalizePath("ui/lang_cn/tip_cn"));
+            Lua("Localized", "ui/lang_cn/tip_cn");
+            Assert.Equal(1, Count("CN 确定 ui/lang_cn/tip_cn"));
         }
 
         [Fact]
