@@ -24,9 +24,11 @@ public static class LuaBinder
 		GameConfigWrap.Register(L);
 		GameFramework_AssetManagerWrap.Register(L);
 		GameFramework_BundleManagerWrap.Register(L);
+		GameFramework_LocalizeMgrWrap.Register(L);
 		GameFramework_MapTerrainWrap.Register(L);
 		GameFramework_Net_TcpGameClientForLuaWrap.Register(L);
 		GameFramework_ReflechInvokeWrap.Register(L);
+		GameLaunchWrap.Register(L);
 		LogHelpWrap.Register(L);
 		MyUICenterOnChildWrap.Register(L);
 		NcCurveAnimationWrap.Register(L);
