@@ -42,6 +42,7 @@ namespace Tests
             const BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
             typeof(AssetManager).GetProperty("Instance", flags).SetValue(null, null);
             typeof(LocalizeMgr).GetField("isInit", flags).SetValue(null, false);
+            typeof(Localization).GetField("mDictionary", flags).SetValue(null, null);
             typeof(AssetManagerEditor).GetField("_ResPath", flags).SetValue(null, Application.dataPath + "/Res/{0}");
             ((IDictionary)typeof(BundleManager).GetField("_bundleCache", flags).GetValue(null)).Clear();
             ((IDictionary)typeof(BundleManager).GetField("_tempBundle", flags).GetValue(null)).Clear();

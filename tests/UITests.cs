@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Core.Common;
@@ -145,12 +146,17 @@ end
             Lua("Localized", "ui/icon", "ui/bg");
             Assert.Equal(1, Count("EN OK ui/lang_en/icon ui/bg"));
 
-            Localization.language = "EN";   // NGUI's table is the shipped Resources/Localization.csv
+            File.AppendAllText(Path.Combine(Data, "Resources/Localization.csv"), "两行,两行,A[ASCII=10]B\n");
+            Localization.language = "EN";   // NGUI's table is the shipped Resources/Localization.csv (and the row above)
             var label = Child(null, "ok", typeof(UILabel)).GetComponent<UILabel>();
+            var twoLines = Child(null, "lf", typeof(UILabel)).GetComponent<UILabel>();
             label.text = "确定";
+            twoLines.text = "两行";
             label.gameObject.AddComponent<UILocalize>();
+            twoLines.gameObject.AddComponent<UILocalize>();
             Frames(1);
             Assert.Equal("OK", label.text);
+            Assert.Equal("A\nB", twoLines.text);
             label.text = "确定";
             label.gameObject.SetActive(false);
             label.gameObject.SetActive(true);
