@@ -22,7 +22,10 @@ public static class LuaBinder
 		Downloader_DownloadConfigurationWrap.Register(L);
 		GameConfigWrap.Register(L);
 		GameFramework_AssetManagerWrap.Register(L);
+		GameFramework_BundleCfgWrap.Register(L);
 		GameFramework_BundleManagerWrap.Register(L);
+		GameFramework_DownLoadFileWrap.Register(L);
+		GameFramework_MultiDownloaderWrap.Register(L);
 		MyUICenterOnChildWrap.Register(L);
 		NcCurveAnimationWrap.Register(L);
 		SymbolLabelWrap.Register(L);

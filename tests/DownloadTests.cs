@@ -143,6 +143,26 @@ namespace Tests
             BundleManager.ReqBundleType = 0;
         }
 
+        /// <summary>Boots (the Lua state is made then), gives Lua short names, the server URL and the output folder T, runs lua.</summary>
+        void Start(string lua = "")
+        {
+            Boot();
+            Directory.CreateDirectory(Temp(""));
+            Do($"DL, MD, BC, AM, BM = GameFramework.DownLoadFile, GameFramework.MultiDownloader, GameFramework.BundleCfg, GameFramework.AssetManager, GameFramework.BundleManager URL, T = [[{_server.Url}]], [[{Temp("")}/]] " + lua);
+        }
+
+        static void Do(string lua) => LuaClient.GetMainState().DoString(lua);
+
+        /// <summary>The value of a Lua expression.</summary>
+        static T Lua<T>(string expr)
+        {
+            Do("R_ = {" + expr + "}");
+            using var t = LuaClient.GetMainState().GetTable("R_");
+            return t[1] == null ? default : (T)Convert.ChangeType(t[1], typeof(T));
+        }
+
+        static int Status => Lua<int>("DL.downStatus");
+
         /// <summary>Runs frames with short sleeps until done, for at most ms (game time runs ~3x real time).</summary>
         static bool Until(Func<bool> done, int ms = 10000)
         {
@@ -164,80 +184,77 @@ namespace Tests
         {
             _server.Delay = 40;   // over WebLoader's 30 ms: one piece per read step
             string path = Temp("a.bin");
-            DownLoadFile.StartDownThreader();
-            Assert.True(DownLoadFile.DownLoad(_server.Url + "a.bin", path, 1));
-            Assert.Equal(1, DownLoadFile.downStatus);
+            Start("DL.StartDownThreader()");
+            Assert.True(Lua<bool>("DL.DownLoad(URL .. 'a.bin', T .. 'a.bin', 1)"));
+            Assert.Equal(1, Status);
 
             Assert.True(Until(() => Size(path) > 0));
-            DownLoadFile.Pause(true);
+            Do("DL.Pause(true)");
             long paused = Size(path);
             Thread.Sleep(100);
             Assert.Equal(paused, Size(path));
-            DownLoadFile.Pause(false);
+            Do("DL.Pause(false)");
             Assert.True(Until(() => Size(path) > paused));
-            DownLoadFile.Stop();
+            Do("DL.Stop()");
             long stopped = Size(path);
             Assert.True(stopped < _source.Length);
             _server.Delay = 0;
 
-            Assert.True(DownLoadFile.DownLoad(_server.Url + "a.bin", path, 1));
-            Assert.True(Until(() => DownLoadFile.downStatus == 2));
+            Assert.True(Lua<bool>("DL.DownLoad(URL .. 'a.bin', T .. 'a.bin', 1)"));
+            Assert.True(Until(() => Status == 2));
             Assert.Equal(_source, File.ReadAllBytes(path));
-            Assert.Equal(_source.Length, DownLoadFile.totalSize);
-            Assert.Equal(_source.Length, DownLoadFile.curDownSize);
+            Assert.Equal(_source.Length, Lua<int>("DL.totalSize"));
+            Assert.Equal(_source.Length, Lua<int>("DL.curDownSize"));
             Assert.Equal(new[] { "/a.bin ", "/a.bin bytes=" + paused + "-", "/a.bin bytes=" + stopped + "-" }, _server.Requests);
 
-            DownLoadFile.Stop();
-            Assert.True(DownLoadFile.DownLoad(_server.Url + "missing.bin", Temp("missing.bin"), 1));
-            Assert.True(Until(() => DownLoadFile.downStatus > 1));
-            Assert.Equal(4, DownLoadFile.downStatus);
-            Assert.Contains("404", DownLoadFile.downError);
+            Do("DL.Stop()");
+            Assert.True(Lua<bool>("DL.DownLoad(URL .. 'missing.bin', T .. 'missing.bin', 1)"));
+            Assert.True(Until(() => Status > 1));
+            Assert.Equal(4, Status);
+            Assert.Contains("404", Lua<string>("DL.downError"));
         }
 
         [Fact]
         public void DownLoadExResumesFromThePartialFile()
         {
             string path = Temp("a.bin");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Start("DL.StartDownThreader()");
             File.WriteAllBytes(path, _source[..100000]);
-            DownLoadFile.StartDownThreader();
-            Assert.True(DownLoadFile.DownLoadEx(_server.Url + "a.bin", path, 1));
-            Assert.Equal(1, DownLoadFile.downStatus);
+            Assert.True(Lua<bool>("DL.DownLoadEx(URL .. 'a.bin', T .. 'a.bin', 1)"));
+            Assert.Equal(1, Status);
 
-            Assert.True(Until(() => DownLoadFile.downStatus == 2));
+            Assert.True(Until(() => Status == 2));
             Assert.Equal(_source, File.ReadAllBytes(path));
-            Assert.Equal(_source.Length, DownLoadFile.totalSize);
-            Assert.Equal(_source.Length, DownLoadFile.curDownSize);
+            Assert.Equal(_source.Length, Lua<int>("DL.totalSize"));
+            Assert.Equal(_source.Length, Lua<int>("DL.curDownSize"));
             Assert.Equal(new[] { "/a.bin bytes=100000-" }, _server.Requests);
 
-            DownLoadFile.Stop();
-            Assert.True(DownLoadFile.DownLoadEx(_server.Url + "missing.bin", Temp("missing.bin"), 1));
-            Assert.True(Until(() => DownLoadFile.downStatus > 1));
-            Assert.Equal(4, DownLoadFile.downStatus);
-            Assert.Contains("404", DownLoadFile.downError);
+            Do("DL.Stop()");
+            Assert.True(Lua<bool>("DL.DownLoadEx(URL .. 'missing.bin', T .. 'missing.bin', 1)"));
+            Assert.True(Until(() => Status > 1));
+            Assert.Equal(4, Status);
+            Assert.Contains("404", Lua<string>("DL.downError"));
         }
 
         [Fact]
         public void ResumeAgainstAServerIgnoringRangeRewritesTheFileAndACompleteFileIsDone()
         {
             _server.IgnoreRange = true;
-            DownLoadFile.StartDownThreader();
+            Start("DL.StartDownThreader()");
             foreach (bool ex in new[] { false, true })
             {
-                string path = Temp(ex + ".bin");
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllBytes(path, _source[..1000]);
-                Assert.True(ex ? DownLoadFile.DownLoadEx(_server.Url + "a.bin", path, 1) : DownLoadFile.DownLoad(_server.Url + "a.bin", path, 1));
-                Assert.True(Until(() => DownLoadFile.downStatus > 1));
-                Assert.Equal(2, DownLoadFile.downStatus);
-                Assert.Equal(_source, File.ReadAllBytes(path));
-                DownLoadFile.Stop();
+                File.WriteAllBytes(Temp(ex + ".bin"), _source[..1000]);
+                Assert.True(Lua<bool>($"DL.{(ex ? "DownLoadEx" : "DownLoad")}(URL .. 'a.bin', T .. '{ex}.bin', 1)"));
+                Assert.True(Until(() => Status > 1));
+                Assert.Equal(2, Status);
+                Assert.Equal(_source, File.ReadAllBytes(Temp(ex + ".bin")));
+                Do("DL.Stop()");
             }
 
             _server.IgnoreRange = false;   // the whole file is there already: 416
-            Assert.True(DownLoadFile.DownLoad(_server.Url + "a.bin", Temp("False.bin"), 1));
-            Assert.True(Until(() => DownLoadFile.downStatus > 1));
-            Assert.Equal(2, DownLoadFile.downStatus);
+            Assert.True(Lua<bool>("DL.DownLoad(URL .. 'a.bin', T .. 'False.bin', 1)"));
+            Assert.True(Until(() => Status > 1));
+            Assert.Equal(2, Status);
             Assert.Equal("/a.bin bytes=300000-", _server.Requests[^1]);
             Assert.Equal(_source, File.ReadAllBytes(Temp("False.bin")));
         }
@@ -245,20 +262,17 @@ namespace Tests
         [Fact]
         public void UnityWebRequestDownloadSavesTheFileOrReportsTheError()
         {
-            Boot();
-            var results = new List<(bool, string)>();
-            string path = Temp("a.bin");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            Assert.True(DownLoadFile.UnityWebRequestDownload(_server.Url + "a.bin", path, (ok, err) => results.Add((ok, err))));
-            Assert.True(Until(() => results.Count == 1));
-            Assert.True(results[0].Item1);
-            Assert.True(string.IsNullOrEmpty(results[0].Item2));
-            Assert.Equal(_source, File.ReadAllBytes(path));
+            Start("res = {} function OnCom(ok, err) res[#res + 1] = {ok, err} end");
+            Assert.True(Lua<bool>("DL.UnityWebRequestDownload(URL .. 'a.bin', T .. 'a.bin', OnCom)"));
+            Assert.True(Until(() => Lua<int>("#res") == 1));
+            Assert.True(Lua<bool>("res[1][1]"));
+            Assert.True(string.IsNullOrEmpty(Lua<string>("res[1][2]")));
+            Assert.Equal(_source, File.ReadAllBytes(Temp("a.bin")));
 
-            Assert.True(DownLoadFile.UnityWebRequestDownload(_server.Url + "missing.bin", Temp("missing.bin"), (ok, err) => results.Add((ok, err))));
-            Assert.True(Until(() => results.Count == 2));
-            Assert.False(results[1].Item1);
-            Assert.Contains("404", results[1].Item2);
+            Assert.True(Lua<bool>("DL.UnityWebRequestDownload(URL .. 'missing.bin', T .. 'missing.bin', OnCom)"));
+            Assert.True(Until(() => Lua<int>("#res") == 2));
+            Assert.False(Lua<bool>("res[2][1]"));
+            Assert.Contains("404", Lua<string>("res[2][2]"));
         }
 
         [Fact]
@@ -270,29 +284,30 @@ namespace Tests
             File.WriteAllText(Path.Combine(dir, "sub", "b.txt"), "bee");
             ZipFile.CreateFromDirectory(dir, zip);
             Directory.Delete(dir, true);
+            Start();
+            Func<bool> extracted = () => Lua<bool>("DL.compressFileSize > 0 and DL.decompressSize == DL.compressFileSize");
 
-            Assert.Equal(2, DownLoadFile.StartDecompress(Temp("none.zip"), dir));
-            Assert.Equal(0, DownLoadFile.StartDecompress(zip, dir, 0));
-            Assert.True(Until(() => DownLoadFile.compressFileSize > 0 && DownLoadFile.decompressSize == DownLoadFile.compressFileSize));
-            Assert.Equal(_source.Length + 3, DownLoadFile.compressFileSize);
+            Assert.Equal(2, Lua<int>("DL.StartDecompress(T .. 'none.zip', T .. 'pack')"));
+            Assert.Equal(0, Lua<int>("DL.StartDecompress(T .. 'pack.zip', T .. 'pack', 0)"));
+            Assert.True(Until(extracted));
+            Assert.Equal(_source.Length + 3, Lua<int>("DL.compressFileSize"));
             Assert.Equal(_source, File.ReadAllBytes(Path.Combine(dir, "a.bin")));
             Assert.Equal("bee", File.ReadAllText(Path.Combine(dir, "sub", "b.txt")));
-            DownLoadFile.StopDecompress();
+            Do("DL.StopDecompress()");
 
             string dirEx = Temp("packEx");
             Directory.CreateDirectory(Path.Combine(dirEx, "sub"));
             File.WriteAllText(Path.Combine(dirEx, "sub", "b.txt"), "kept");
-            DownLoadFile.StartDecompressThreader();
-            Assert.Equal(0, DownLoadFile.StartDecompressEx(zip, dirEx, 0, 0, false));
-            Assert.True(Until(() => DownLoadFile.compressFileSize > 0 && DownLoadFile.decompressSize == DownLoadFile.compressFileSize));
+            Do("DL.StartDecompressThreader()");
+            Assert.Equal(0, Lua<int>("DL.StartDecompressEx(T .. 'pack.zip', T .. 'packEx', 0, 0, false)"));
+            Assert.True(Until(extracted));
             Assert.Equal(_source, File.ReadAllBytes(Path.Combine(dirEx, "a.bin")));
             Assert.Equal("kept", File.ReadAllText(Path.Combine(dirEx, "sub", "b.txt")));
-            DownLoadFile.StopDecompress();
-            DownLoadFile.StopDecompressThreader();
+            Do("DL.StopDecompress() DL.StopDecompressThreader()");
 
             File.WriteAllBytes(Temp("bad.zip"), _source[..5000]);
-            Assert.Equal(0, DownLoadFile.StartDecompress(Temp("bad.zip"), Temp("bad"), 0));
-            Assert.True(Until(() => DownLoadFile.decompressError != ""));
+            Assert.Equal(0, Lua<int>("DL.StartDecompress(T .. 'bad.zip', T .. 'bad', 0)"));
+            Assert.True(Until(() => Lua<string>("DL.decompressError") != ""));
         }
 
         [Fact]
@@ -300,28 +315,25 @@ namespace Tests
         {
             _server.Put("b.bin", _source[..20000]);
             _server.Delay = 10;
-            Boot();
-            MultiDownloader.Init();
-            var done = new Dictionary<int, string>();
-            var progress = new List<(long, long)>();
-            Action<int, string> onCom = (id, err) => done[id] = err;
-            var cfg = new Downloader.DownloadConfiguration { ChunkCount = 3, ParallelDownload = true, ParallelCount = 3 };
+            Start(@"MD.Init() done, doneN, sawProgress = {}, 0, false
+function OnCom(id, err) done[id] = err doneN = doneN + 1 end
+local cfg = Downloader.DownloadConfiguration.New()
+cfg.ChunkCount, cfg.ParallelDownload, cfg.ParallelCount = 3, true, 3
+A = MD.Download(URL .. 'a.bin', T .. 'a.bin', OnCom, cfg)
+B = MD.Download(URL .. 'b.bin', T .. 'b.bin', OnCom)
+C = MD.Download(URL .. 'a.bin', T .. 'c.bin', OnCom)");
+            Assert.True(Lua<bool>("MD.AddDownloadProgress(A, function(id, got, total, speed) sawProgress = sawProgress or (got > 0 and total == 300000) end)"));
+            Assert.True(Lua<bool>("MD.Pause(B)"));
+            Assert.True(Lua<bool>("MD.Cancel(C)"));
 
-            int a = MultiDownloader.Download(_server.Url + "a.bin", Temp("a.bin"), onCom, cfg);
-            int b = MultiDownloader.Download(_server.Url + "b.bin", Temp("b.bin"), onCom);
-            int c = MultiDownloader.Download(_server.Url + "a.bin", Temp("c.bin"), onCom);
-            Assert.True(MultiDownloader.AddDownloadProgress(a, (id, got, total, speed) => progress.Add((got, total))));
-            Assert.True(MultiDownloader.Pause(b));
-            Assert.True(MultiDownloader.Cancel(c));
-
-            Assert.True(Until(() => done.Count == 2));
-            Assert.Equal("", done[a]);
-            Assert.NotEqual("", done[c]);
-            Assert.False(done.ContainsKey(b));
-            Assert.Contains(progress, p => p.Item1 > 0 && p.Item2 == _source.Length);
-            Assert.True(MultiDownloader.Resume(b));
-            Assert.True(Until(() => done.Count == 3));
-            Assert.Equal("", done[b]);
+            Assert.True(Until(() => Lua<int>("doneN") == 2));
+            Assert.Equal("", Lua<string>("done[A]"));
+            Assert.True(Lua<bool>("done[C] ~= nil and done[C] ~= ''"));
+            Assert.True(Lua<bool>("done[B] == nil"));
+            Assert.True(Lua<bool>("sawProgress"));
+            Assert.True(Lua<bool>("MD.Resume(B)"));
+            Assert.True(Until(() => Lua<int>("doneN") == 3));
+            Assert.Equal("", Lua<string>("done[B]"));
             Assert.Equal(_source, File.ReadAllBytes(Temp("a.bin")));
             Assert.Equal(_source[..20000], File.ReadAllBytes(Temp("b.bin")));
         }
@@ -343,47 +355,41 @@ namespace Tests
             Setting("remoteBundleUrl", _server.Url + "down/");
             Setting("remoteBundleUrl_backup", _server.Url + "cdn/");
             WriteData("list.txt", "__Version:5\nui/tip:3:200\nui/a:3\nui/b:3\nui/c:3\nui/none:3");
-            Boot();
-            Assert.False(BundleCfg.InitRemoteBundleVersion(4, Path.Combine(Data, "list.txt")));
-            Assert.True(BundleCfg.InitRemoteBundleVersion(5, Path.Combine(Data, "list.txt")));
-            var got = new Dictionary<string, UnityEngine.Object>();
-            Action<string> load = p => AssetManager.Instance.GetAssetAsync(p, o => got[p] = o);
+            Start($"LIST = [[{Path.Combine(Data, "list.txt")}]]");
+            Assert.False(Lua<bool>("BC.InitRemoteBundleVersion(4, LIST)"));
+            Assert.True(Lua<bool>("BC.InitRemoteBundleVersion(5, LIST)"));
+            Do("got, gotN = {}, 0 function Load(p) AM.Instance:GetAssetAsync(p, function(o) got[p] = o or false gotN = gotN + 1 end) end");
 
-            load("UI/Tip");
-            load("UI/None");
-            Assert.True(Until(() => got.Count == 2));
-            Assert.Equal("remote tip", ((TextAsset)got["UI/Tip"]).text);
+            Do("Load('UI/Tip') Load('UI/None')");
+            Assert.True(Until(() => Lua<int>("gotN") == 2));
+            Assert.Equal("remote tip", Lua<string>("tostring(got['UI/Tip'])"));
             Assert.Equal(new[] { "/down/b_3/ui/tip.unity3d ", "/cdn/b_3/ui/tip.unity3d " }, _server.Requests.FindAll(r => r.Contains("tip")));
-            Assert.Null(got["UI/None"]);
+            Assert.True(Lua<bool>("got['UI/None'] == false"));
             Assert.Equal(2, _server.Requests.FindAll(r => r.Contains("none")).Count);
             Assert.True(File.Exists(AssetConst.GetBundleCachePath("ui/tip")));
             Assert.Equal(3, PlayerPrefs.GetInt("ui/tip"));
 
-            BundleManager.Clear(new string[0]);
-            got.Clear();
             int before = _server.Requests.Count;
-            load("UI/Tip");
-            Assert.True(Until(() => got.Count == 1));
-            Assert.Equal("remote tip", ((TextAsset)got["UI/Tip"]).text);
+            Do("BM.Clear({}) got, gotN = {}, 0 Load('UI/Tip')");
+            Assert.True(Until(() => Lua<int>("gotN") == 1));
+            Assert.Equal("remote tip", Lua<string>("tostring(got['UI/Tip'])"));
             Assert.Equal(before, _server.Requests.Count);
 
             // One slot: the two downloads go one after the other; ui/a is Remote_Priority.
-            BundleCfg.SetBundleLoadType("ui/a", Bundle_Load_Type.Remote_Priority);
-            BundleManager.SetBundleLoadMax(1);
+            Do("BC.SetBundleLoadType('ui/a', 2) BM.SetBundleLoadMax(1)");
             _server.Delay = 200;
             _server.MaxInFlight = 0;
-            load("UI/A");
-            load("UI/B");
-            Assert.True(Until(() => got.Count == 3));
-            Assert.Equal("remote a", ((TextAsset)got["UI/A"]).text);
-            Assert.Equal("remote b", ((TextAsset)got["UI/B"]).text);
+            Do("Load('UI/A') Load('UI/B')");
+            Assert.True(Until(() => Lua<int>("gotN") == 3));
+            Assert.Equal("remote a", Lua<string>("tostring(got['UI/A'])"));
+            Assert.Equal("remote b", Lua<string>("tostring(got['UI/B'])"));
             Assert.Equal(1, _server.MaxInFlight);
 
             // Clearing a loader with a request in flight gives its slot back.
-            load("UI/C");
+            Do("Load('UI/C')");
             Assert.True(Until(() => _server.Count("/cdn/b_3/ui/c.unity3d") == 1));
             Assert.Equal(1, BundleLoader.Loading_Count);
-            BundleManager.Clear(new string[0]);
+            Do("BM.Clear({})");
             Assert.Equal(0, BundleLoader.Loading_Count);
         }
     }
