@@ -23,9 +23,12 @@ public static class LuaBinder
 		ForbidStringWrap.Register(L);
 		GameConfigWrap.Register(L);
 		GameFramework_AssetManagerWrap.Register(L);
+		GameFramework_BundleCfgWrap.Register(L);
 		GameFramework_BundleManagerWrap.Register(L);
+		GameFramework_DownLoadFileWrap.Register(L);
 		GameFramework_LocalizeMgrWrap.Register(L);
 		GameFramework_MapTerrainWrap.Register(L);
+		GameFramework_MultiDownloaderWrap.Register(L);
 		GameFramework_Net_TcpGameClientForLuaWrap.Register(L);
 		GameFramework_ReflechInvokeWrap.Register(L);
 		GameLaunchWrap.Register(L);
