@@ -239,24 +239,22 @@ namespace Tests
         [Fact]
         public void ResumeAgainstAServerIgnoringRangeRewritesTheFileAndACompleteFileIsDone()
         {
-            _server.IgnoreRange = true;
             Start("DL.StartDownThreader()");
             foreach (bool ex in new[] { false, true })
             {
                 File.WriteAllBytes(Temp(ex + ".bin"), _source[..1000]);
-                Assert.True(Lua<bool>($"DL.{(ex ? "DownLoadEx" : "DownLoad")}(URL .. 'a.bin', T .. '{ex}.bin', 1)"));
-                Assert.True(Until(() => Status > 1));
-                Assert.Equal(2, Status);
-                Assert.Equal(_source, File.ReadAllBytes(Temp(ex + ".bin")));
-                Do("DL.Stop()");
+                foreach (bool ignoreRange in new[] { true, false })   // then the whole file is there already: 416
+                {
+                    _server.IgnoreRange = ignoreRange;
+                    Assert.True(Lua<bool>($"DL.{(ex ? "DownLoadEx" : "DownLoad")}(URL .. 'a.bin', T .. '{ex}.bin', 1)"));
+                    Assert.True(Until(() => Status > 1));
+                    Assert.Equal(2, Status);
+                    Assert.Equal(_source, File.ReadAllBytes(Temp(ex + ".bin")));
+                    Do("DL.Stop()");
+                }
+                Assert.Equal("/a.bin bytes=300000-", _server.Requests[^1]);
+                Assert.False(File.Exists(Temp(ex + ".bin.tail")));
             }
-
-            _server.IgnoreRange = false;   // the whole file is there already: 416
-            Assert.True(Lua<bool>("DL.DownLoad(URL .. 'a.bin', T .. 'False.bin', 1)"));
-            Assert.True(Until(() => Status > 1));
-            Assert.Equal(2, Status);
-            Assert.Equal("/a.bin bytes=300000-", _server.Requests[^1]);
-            Assert.Equal(_source, File.ReadAllBytes(Temp("False.bin")));
         }
 
         [Fact]
@@ -269,10 +267,19 @@ namespace Tests
             Assert.True(string.IsNullOrEmpty(Lua<string>("res[1][2]")));
             Assert.Equal(_source, File.ReadAllBytes(Temp("a.bin")));
 
+            // The next download, started from onCom, stalls: it times out after Time_Out seconds of frames.
+            _server.Delay = 60000;
+            Do("DL.Time_Out = 1 function OnCom(ok, err) res[#res + 1] = {ok, err} if #res == 2 then DL.UnityWebRequestDownload(URL .. 'a.bin', T .. 'b.bin', OnCom) end end");
             Assert.True(Lua<bool>("DL.UnityWebRequestDownload(URL .. 'missing.bin', T .. 'missing.bin', OnCom)"));
             Assert.True(Until(() => Lua<int>("#res") == 2));
             Assert.False(Lua<bool>("res[2][1]"));
             Assert.Contains("404", Lua<string>("res[2][2]"));
+            int frames = 0;
+            for (; frames < 100 && Lua<int>("#res") == 2; frames++)
+                Frames(1);
+            Assert.Equal("timeout", Lua<string>("res[3][2]"));
+            Assert.Equal(30, frames);
+            Do("DL.Time_Out = 8");
         }
 
         [Fact]
@@ -350,11 +357,11 @@ C = MD.Download(URL .. 'a.bin', T .. 'c.bin', OnCom)");
         [Fact]
         public void RemoteBundlesComeFromTheBackupUrlThenTheCacheWithinTheRequestSlots()
         {
-            foreach (string name in new[] { "tip", "a", "b", "c" })
+            foreach (string name in new[] { "tip", "a", "b", "c", "d" })
                 _server.Put("cdn/b_3/ui/" + name + ".unity3d", Bundle(name + ".txt", "remote " + name));
             Setting("remoteBundleUrl", _server.Url + "down/");
             Setting("remoteBundleUrl_backup", _server.Url + "cdn/");
-            WriteData("list.txt", "__Version:5\nui/tip:3:200\nui/a:3\nui/b:3\nui/c:3\nui/none:3");
+            WriteData("list.txt", "__Version:5\nui/tip:3:200\nui/a:3\nui/b:3\nui/c:3\nui/d:3\nui/none:3");
             Start($"LIST = [[{Path.Combine(Data, "list.txt")}]]");
             Assert.False(Lua<bool>("BC.InitRemoteBundleVersion(4, LIST)"));
             Assert.True(Lua<bool>("BC.InitRemoteBundleVersion(5, LIST)"));
@@ -374,6 +381,17 @@ C = MD.Download(URL .. 'a.bin', T .. 'c.bin', OnCom)");
             Assert.True(Until(() => Lua<int>("gotN") == 1));
             Assert.Equal("remote tip", Lua<string>("tostring(got['UI/Tip'])"));
             Assert.Equal(before, _server.Requests.Count);
+
+            // Type 1: the engine downloads and caches the bundle, which loads the same assets.
+            Do("BM.ReqBundleType = 1 got, gotN = {}, 0 Load('UI/D')");
+            Assert.True(Until(() => Lua<int>("gotN") == 1));
+            Assert.Equal("remote d", Lua<string>("tostring(got['UI/D'])"));
+            before = _server.Requests.Count;
+            Do("BM.Clear({}) got, gotN = {}, 0 Load('UI/D')");
+            Assert.True(Until(() => Lua<int>("gotN") == 1));
+            Assert.Equal("remote d", Lua<string>("tostring(got['UI/D'])"));
+            Assert.Equal(before, _server.Requests.Count);
+            Do("BM.ReqBundleType = 0");
 
             // One slot: the two downloads go one after the other; ui/a is Remote_Priority.
             Do("BC.SetBundleLoadType('ui/a', 2) BM.SetBundleLoadMax(1)");

@@ -422,7 +422,9 @@ namespace GameFramework
             uwr.disposeDownloadHandlerOnDispose = true;
             uwr.SendWebRequest();
 
-            // The per-frame update polls the request; it removes itself once uwr is null.
+            // The per-frame update polls the request; it removes itself once uwr is null. A call
+            // from onCom comes while the poll is still registered, so it is registered once only.
+            GameLoop.Instance.RemoveUpdate( _OnUnityRequestUpdate);
             GameLoop.Instance.AddUpdate( _OnUnityRequestUpdate);
             return true;
         }

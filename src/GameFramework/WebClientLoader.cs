@@ -91,7 +91,15 @@ namespace GameFramework
                         {
                             if (e.Error != null)
                             {
-                                _OnDownEnd(false, e.Error.ToString());
+                                // HTTP errors arrive here, not in the catch below: the same rule applies.
+                                if (e.Error is WebException we && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode != HttpStatusCode.NotFound)
+                                {
+                                    if (tailFile != saveFile)
+                                        File.Delete(tailFile);
+                                    _OnDownEnd(true);
+                                }
+                                else
+                                    _OnDownEnd(false, e.Error.ToString());
                                 return;
                             }
                             try

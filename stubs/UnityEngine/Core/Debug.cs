@@ -35,7 +35,7 @@ namespace UnityEngine
                 string trace = t == LogType.Log ? "" : ShortTrace();
                 Application.Emit(msg, trace, t);
             }
-            public void LogException(Exception e, Object context) => Application.Emit(e.GetType().Name + ": " + e.Message, e.StackTrace ?? "", LogType.Exception);
+            public void LogException(Exception e, Object context) => Application.Emit(e.GetType().Name + ": " + e.Message, e.StackTrace == null ? "" : e.StackTrace + "\n", LogType.Exception);
         }
         static string ShortTrace()
         {

@@ -203,9 +203,10 @@ namespace UnityEngine.Networking
     {
         readonly string m_cacheName;
         readonly Hash128 m_hash;
+        readonly string m_name;
         AssetBundle m_bundle;
         bool m_made;
-        public DownloadHandlerAssetBundle(string url, CachedAssetBundle cachedBundle, uint crc) { m_cacheName = cachedBundle.name; m_hash = cachedBundle.hash; }
+        public DownloadHandlerAssetBundle(string url, CachedAssetBundle cachedBundle, uint crc) { m_cacheName = cachedBundle.name; m_hash = cachedBundle.hash; m_name = Path.GetFileName(url.Split('?')[0]).ToLowerInvariant(); }
         string CacheFile => m_cacheName == null || !m_hash.isValid ? null : Caching.FileFor(m_cacheName, m_hash);
         internal bool TryFromCache()
         {
@@ -221,14 +222,16 @@ namespace UnityEngine.Networking
             if (f != null) { Directory.CreateDirectory(Path.GetDirectoryName(f)); File.WriteAllBytes(f, data); }
             return base.Complete();
         }
-        /// <summary>The bundle, made on first access from the downloaded bytes.</summary>
+        /// <summary>The bundle, made on first access from the downloaded bytes and named after the request's file.</summary>
         public AssetBundle assetBundle
         {
             get
             {
                 if (!isDone || m_made) return m_bundle;
                 m_made = true;
-                return m_bundle = AssetBundle.LoadFromMemory(data);
+                m_bundle = AssetBundle.LoadFromMemory(data);
+                if (m_bundle != null) m_bundle.name = m_name;
+                return m_bundle;
             }
         }
     }
