@@ -304,7 +304,8 @@ public class Avtar : MonoBehaviour {
                 _playLoadingAnim = name;
 
                 loadingAnimList.Add(name);
-                string path = _GetAnimationPath(_type, name);
+                string type = _type;
+                string path = _GetAnimationPath(type, name);
                 AssetManager.Instance.GetAssetAsync(path, delegate (UnityEngine.Object animClip) {
                     if (loadingAnimList.Contains(name)) {
                         loadingAnimList.Remove(name);
@@ -322,12 +323,12 @@ public class Avtar : MonoBehaviour {
                         }
                         return;
                     }
-                    SaveAnimation(_type, name, animClip as AnimationClip);
+                    SaveAnimation(type, name, animClip as AnimationClip);
                     AssetManager.Instance.ReleaseAsset(path, null);
 
                     // The clip may already have been bound through GetAnimation while this load
                     // was in flight. In that case it is not bound a second time.
-                    if (null != this._animator && null != _cachedClipNameList && null != this._controller && !_cachedClipNameList.Contains(name)) {
+                    if (type == _type && null != this._animator && null != _cachedClipNameList && null != this._controller && !_cachedClipNameList.Contains(name)) {
                         AnimationClip ac = animClip as AnimationClip;
                         this._controller[name] = ac;
                         _cachedClipNameList.Add(name);
@@ -546,15 +547,22 @@ public class Avtar : MonoBehaviour {
         renderer.materials = materials;
         renderer.bones = bonestr;
         renderer.sharedMesh = mesh;
+        if (null != _combinedMesh && _combinedMesh != mesh) {
+            Destroy(_combinedMesh);
+        }
+        _combinedMesh = num > 1 ? mesh : null;
 
         SetBoneQuality((int)_skinQuality);
         renderer.updateWhenOffscreen = false;
     }
 
     void AddMeshTo(SkinMeshInfo sm, List<CombineInstance> combineInstances) {
-        var ci = new CombineInstance();
-        ci.mesh = sm.mesh;
-        combineInstances.Add(ci);
+        for (int s = 0, c = sm.mesh.subMeshCount; s < c; ++s) {
+            var ci = new CombineInstance();
+            ci.mesh = sm.mesh;
+            ci.subMeshIndex = s;
+            combineInstances.Add(ci);
+        }
     }
 
     void AddBoneTo(SkinMeshInfo sm, List<Transform> bones) {
@@ -584,6 +592,7 @@ public class Avtar : MonoBehaviour {
     private Transform[] _allChildTs;
     private Animator _animator = null;
     private AnimatorOverrideController _controller = null;
+    private Mesh _combinedMesh = null;
     private string _type;
 
     public string GetDebugInfo() {
