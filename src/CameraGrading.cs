@@ -186,8 +186,8 @@ public class CameraGrading : MonoBehaviour
 		_gradingBuffer.GetTemporaryRT(_sourceTexId, width, height, 0, FilterMode.Bilinear, desiredFmt);
 
 		// A direct CopyTexture needs the source and destination formats to match. A camera target
-		// texture is compared by format, and the backbuffer is assumed to match when the camera
-		// HDR setting equals UseHDRBuffers. Otherwise Blit converts the format.
+		// texture is compared by format, and the backbuffer is assumed to match only when both the
+		// camera HDR setting and UseHDRBuffers are off. Otherwise Blit converts the format.
 		bool canCopyDirectly = _supportsCopyTexture;
 		if (_camera != null)
 		{
@@ -197,7 +197,7 @@ public class CameraGrading : MonoBehaviour
 			}
 			else
 			{
-				canCopyDirectly &= _camera.allowHDR == UseHDRBuffers;
+				canCopyDirectly &= !_camera.allowHDR && !UseHDRBuffers;
 			}
 		}
 

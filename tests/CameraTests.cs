@@ -190,7 +190,7 @@ end
             Assert.Equal(new[] { "CameraBloomGrading_BloomGrading", "CameraGrading_ColorGrading" }, before.Select(x => x.name));
             Assert.Equal(4, before[0].commands.Count(c => c.StartsWith("GetTemporaryRT")));   // Iterations 2 from Lua
             Assert.Equal((1.5f, 1f), (bloomGrading.material.GetFloat("_Saturation"), bloomGrading.material.GetFloat("_UnderwaterEnabled")));
-            Assert.StartsWith("CopyTexture Type CameraTarget", before[1].commands[1]);
+            Assert.StartsWith("Blit Type CameraTarget", before[1].commands[1]);
             Assert.Equal(1f, grading.material.GetFloat("_Contrast"));
             // image effects in component order: gray -> tone -> camera blur -> blur -> screen
             Assert.Equal(1f, gray.material.GetFloat("_grayScale"));
