@@ -217,6 +217,8 @@ public class CameraZoom : MonoBehaviour
         gameConfig.cameraAngle = cameraAngleDefault;
         gameConfig.cameraDistance = cameraDistanceDefault;
 
+        LuaClientExtend.CallLuaFunction("UpdateCameraConfig");
+
         PlayerPrefs.SetFloat(CAMERQ_ZOOM_ANGLE, gameConfig.cameraAngle);
         PlayerPrefs.SetFloat(CAMERQ_ZOOM_DISTANCE, gameConfig.cameraDistance);
         PlayerPrefs.SetFloat(CAMERQ_ZOOM_ANGLE_Y, gameConfig.cameraLensRotation);

@@ -152,6 +152,7 @@ end
 
             SceneCite.CameraResetDefault();
             Assert.Equal((14f, 35f, 0f), (cfg.cameraDistance, cfg.cameraAngle, cfg.cameraLensRotation));
+            Assert.Equal(1, Count("UpdateCameraConfig 14.0 35.0 0.0"));
             Assert.Equal(35f, PlayerPrefs.GetFloat(CameraZoom.CAMERQ_ZOOM_ANGLE));
         }
 
