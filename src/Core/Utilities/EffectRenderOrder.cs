@@ -26,7 +26,7 @@ namespace Core.Utilities
         {
             if (go != null)
             {
-                UIPanel panel = uipanel;
+                UIPanel panel = widget != null ? null : uipanel;
                 var order = 0;
                 if (panel != null)
                 {
@@ -55,6 +55,10 @@ namespace Core.Utilities
                         }
                     }
                     
+                    if (panel == null)
+                    {
+                        panel = uipanel;
+                    }
                     if (panel != null)
                     {
                         order = panel.sortingOrder;
