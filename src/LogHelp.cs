@@ -265,8 +265,7 @@ public class LogHelp : MonoBehaviour
     {
         // Use input string to calculate MD5 hash
         System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
-        // ASCII encoding turns any non-ASCII character into '?' before hashing.
-        byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+        byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
         byte[] hashBytes = md5.ComputeHash(inputBytes);
 
         // Convert the byte array to hexadecimal string

@@ -45,7 +45,7 @@ namespace Core.Utilities
         public static string Md5Sum(string input)
         {
             MD5 md5 = System.Security.Cryptography.MD5.Create();
-            byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+            byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
             byte[] hash = md5.ComputeHash(inputBytes);
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < hash.Length; i++)
@@ -83,7 +83,7 @@ namespace Core.Utilities
             try
             {
 
-                FileStream fileStream = new FileStream(file, FileMode.Open);
+                FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
                 var md5 = new MD5CryptoServiceProvider().ComputeHash(fileStream);
                 fileStream.Close();
                 StringBuilder sb = new StringBuilder();
