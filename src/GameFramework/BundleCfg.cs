@@ -228,7 +228,7 @@ namespace GameFramework
                     {
                         // Builds the file path inside Unity's cache as
                         // <cache>/<path>/<hash>/__data.
-                        cachePath = string.Format("{0}{1}/{2}/{3}", Caching.currentCacheForWriting.path, path, hash.ToString(), BundleCacheName);
+                        cachePath = string.Format("{0}/{1}/{2}/{3}", Caching.currentCacheForWriting.path, path, hash.ToString(), BundleCacheName);
                         _CacheBundlePathMap[path] = cachePath;
                         return cachePath;
                     }

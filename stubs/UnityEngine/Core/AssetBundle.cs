@@ -46,7 +46,7 @@ namespace UnityEngine
             var sa = Path.GetFullPath(Application.streamingAssetsPath);
             var full = Path.GetFullPath(path);
             // A file of the bundle cache, <cache>/<name>/<hash>/__data, carries its entry's name.
-            if (full.StartsWith(Path.GetFullPath(Caching.Root)))
+            if (full.StartsWith(Path.GetFullPath(Caching.Root) + Path.DirectorySeparatorChar))
                 return Path.GetRelativePath(Caching.Root, Path.GetDirectoryName(Path.GetDirectoryName(full))).Replace('\\', '/').ToLowerInvariant();
             return (full.StartsWith(sa + Path.DirectorySeparatorChar) ? Path.GetRelativePath(sa, full) : Path.GetFileName(full)).Replace('\\', '/').ToLowerInvariant();
         }

@@ -34,8 +34,8 @@ namespace UnityEngine
 
     public static class Caching
     {
-        /// <summary>The cache folder, ending with a separator.</summary>
-        internal static string Root => Path.Combine(Application.temporaryCachePath, "UnityCache") + "/";
+        /// <summary>The cache folder, with no separator at its end.</summary>
+        internal static string Root => Path.Combine(Application.temporaryCachePath, "UnityCache");
         internal static string FileFor(string name, Hash128 hash) => Path.Combine(Root, name ?? "", hash.ToString(), "__data");
 
         public static Cache currentCacheForWriting => new Cache();
