@@ -91,12 +91,13 @@ namespace GameFramework
         {
             // 优先解密缓存
             var decryptPath = AssetConst.GetBundleDecryptPath(_bundlePath);
-            if (File.Exists(decryptPath))
+            var src = GetEncryptSourcePath();
+            if (File.Exists(decryptPath) && (src == null || File.GetLastWriteTimeUtc(decryptPath) >= File.GetLastWriteTimeUtc(src)))
             {
                 return decryptPath;
             }
             // 降级到加密源（兼容）
-            return GetEncryptSourcePath();
+            return src;
         }
 
         /// <summary>
@@ -209,6 +210,14 @@ namespace GameFramework
 
         public override void Dispose()
         {
+            if (localReq != null)
+            {
+                localReq.completed += op =>
+                {
+                    var b = ((AssetBundleCreateRequest)op).assetBundle;
+                    if (b != null) b.Unload(true);
+                };
+            }
             localReq = null;
             base.Dispose();
         }

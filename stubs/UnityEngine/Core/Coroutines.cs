@@ -45,6 +45,12 @@ namespace UnityEngine
         public bool isDone => IsDone();
         public float progress => isDone ? 1f : m_progress;
         internal virtual bool IsDone() => m_done;
+        /// <summary>Raised on the frame the operation is found done; a handler added after that runs at once.</summary>
+        public event Action<AsyncOperation> completed
+        {
+            add { if (m_fired) value?.Invoke(this); else { m_completed += value; if (!Engine.s_watched.Contains(this)) Engine.s_watched.Add(this); } }
+            remove { m_completed -= value; }
+        }
         /// <summary>Raises completed once the operation is done; true when it is finished.</summary>
         internal bool Poll()
         {
