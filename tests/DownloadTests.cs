@@ -310,6 +310,10 @@ namespace Tests
             Assert.True(Until(extracted));
             Assert.Equal(_source, File.ReadAllBytes(Path.Combine(dirEx, "a.bin")));
             Assert.Equal("kept", File.ReadAllText(Path.Combine(dirEx, "sub", "b.txt")));
+            int started = 1;                        // a finished archive frees the threader for the next one
+            Assert.True(Until(() => started == 0 || (started = Lua<int>("DL.StartDecompressEx(T .. 'pack.zip', T .. 'packEx2', 0)")) == 0));
+            Assert.True(Until(extracted));
+            Assert.Equal("bee", File.ReadAllText(Temp("packEx2/sub/b.txt")));
             Do("DL.StopDecompress() DL.StopDecompressThreader()");
 
             File.WriteAllBytes(Temp("bad.zip"), _source[..5000]);

@@ -76,24 +76,38 @@ namespace GameFramework
             isDownLoadRun = false;
             // The loop only sees the flag on its next pass, and WebLoader.ThreadRun blocks until
             // its uri is cleared, so the thread can outlive this call.
-            _downThreader = null;
         }
         public static void StartDownThreader()
         {
-            isDownLoadRun = true;
-            if (_downThreader == null)
+            lock (lockDownLoad)
             {
-                // A single background thread serves both loader kinds; it is created once and
-                // reused until StopDownThreader drops the reference.
-                _downThreader = new Thread(_DownLoadRun);
-                _downThreader.IsBackground = true;
-                _downThreader.Start();
+                isDownLoadRun = true;
+                if (_downThreader == null)
+                {
+                    // A single background thread serves both loader kinds; it is created once and
+                    // reused until it exits after StopDownThreader.
+                    _downThreader = new Thread(_DownLoadRun);
+                    _downThreader.IsBackground = true;
+                    _downThreader.Start();
+                }
+            }
+        }
+
+        private static bool _KeepDownRun()
+        {
+            lock (lockDownLoad)
+            {
+                if (!isDownLoadRun && _downThreader == Thread.CurrentThread)
+                {
+                    _downThreader = null;
+                }
+                return isDownLoadRun;
             }
         }
 
         static void _DownLoadRun()
         {
-            while (isDownLoadRun)
+            while (_KeepDownRun())
             {
                 WebLoader webLoader = null;
                 lock (lockDownLoad)
@@ -318,26 +332,55 @@ namespace GameFramework
         public static void StopDecompressThreader()
         {
            isDecompressRun = false;
-           _decompressThreader = null;
         }
         public static void StartDecompressThreader()
         {
-            isDecompressRun = true;
-            if (_decompressThreader == null)
+            lock (lockDecompress)
             {
-                _decompressThreader = new Thread(_DecompressThreaderRun);
-                _decompressThreader.IsBackground = true;
-                _decompressThreader.Start();
+                isDecompressRun = true;
+                if (_decompressThreader == null)
+                {
+                    _decompressThreader = new Thread(_DecompressThreaderRun);
+                    _decompressThreader.IsBackground = true;
+                    _decompressThreader.Start();
+                }
+            }
+        }
+
+        private static bool _KeepDecompressRun()
+        {
+            lock (lockDecompress)
+            {
+                if (!isDecompressRun && _decompressThreader == Thread.CurrentThread)
+                {
+                    _decompressThreader = null;
+                }
+                return isDecompressRun;
             }
         }
 
         static void _DecompressThreaderRun()
         {
-            while (isDecompressRun)
+            while (_KeepDecompressRun())
             {
-                // rar is not cleared after DeCompress returns, so the loop calls it again for the
-                // same archive on every pass until StopDecompress runs.
-                _Decompress();
+                // rar is cleared after DeCompress returns, so each queued archive is extracted
+                // once.
+                RarCompress cur = null;
+                lock (lockDecompress)
+                {
+                    cur = rar;
+                }
+                if (cur != null)
+                {
+                    _Decompress();
+                    lock (lockDecompress)
+                    {
+                        if (rar == cur)
+                        {
+                            rar = null;
+                        }
+                    }
+                }
                 Thread.Sleep(1);
             }
         }
