@@ -67,6 +67,7 @@ function Show(...) local t = {} for i = 1, select('#', ...) do t[i] = str((selec
             Assert.Equal("11,2", Lua("T:GetGridPos(W(22, 21))"));
             Assert.Equal("21,0,12 21,0,14", Lua("T:GetWalkPointNearest(W(21, 12)), T:GetWalkPointNearest(W(20, 12))"));
             Assert.Equal("24,0,17", Lua("T:GetWalkPoint(W(24, 13), 0, 10)"));   // +z up to the wall at z 18
+            Assert.Equal("true false", Lua("T:IsPathWalkable(W(21, 11), 0, 5), T:IsPathWalkable(W(22, 12), 0, 10)"));   // the second crosses z 18
             Assert.Equal("24.50 12.04", Lua("('%.2f %.2f'):format(p.x, p.z)", "p = T:GetOffsetEnable(W(24, 12), 90, 0.5)"));
         }
 

@@ -126,11 +126,11 @@ namespace GameFramework
                 // radian = ±π/2 the tangent grows without bound, while the cosine bound leaves
                 // almost no steps.
                 float newX = (float)(curX + x * System.Math.Tan(checkRadian));
-                if (_grid.IsWalkable(newZ, newX) == true)
+                if (_grid.IsWalkable(newZ, newX) == false)
                 {
-                    // One walkable sample is enough to report success; false comes only when no
+                    // One blocked sample is enough to report failure; true comes only when every
                     // sampled point is walkable.
-                    return true;
+                    return false;
                 }
             }
             //检查水平方向每个点 
@@ -148,12 +148,12 @@ namespace GameFramework
                 // so this division is never reached there.
                 float newZ = (float)(curZ + z / System.Math.Tan(checkRadian));
                 float newX = (float)(curX + z);
-                if (_grid.IsWalkable(newZ, newX) == true)
+                if (_grid.IsWalkable(newZ, newX) == false)
                 {
-                    return true;
+                    return false;
                 }
             }
-            return false;
+            return true;
         }
 
         //获取指定位置的格子区域
