@@ -118,9 +118,12 @@ namespace GameFramework
                 return false;
             }
             downloader.CancelAsync();
-            // Removed without the lock, and the completion handler still queues a result, so onCom
+            // Removed under the lock, and the completion handler still queues a result, so onCom
             // is called for a cancelled download.
-            _downloadMap.Remove(id);
+            lock (_downCompleteDic)
+            {
+                _downloadMap.Remove(id);
+            }
             return true;
         }
         public static bool Pause(int id)
@@ -135,9 +138,7 @@ namespace GameFramework
         }
         public static bool Resume(int id)
         {
-            DownloadService downloader;
-            // Unlike the other methods this lookup takes no lock.
-            _downloadMap.TryGetValue(id, out downloader);
+            var downloader = GetDownloader(id);
             if (downloader == null)
             {
                 return false;
