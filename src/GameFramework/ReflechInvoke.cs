@@ -87,11 +87,13 @@ namespace GameFramework
             List<Type> parTypes = new List<Type>();
             foreach (object par in parameters)
             {
-                var pType = par.GetType();
+                var pType = par == null ? null : par.GetType();
                 parTypes.Add(pType);
             }
 
-            MethodInfo methodInfo = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, parTypes.ToArray(), null);
+            MethodInfo methodInfo = parTypes.Contains(null)
+                ? FindMethod(type, method, parTypes, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                : type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, parTypes.ToArray(), null);
             if (methodInfo != null)
             {
                 ResultTemp = methodInfo.Invoke(obj, parameters);
@@ -140,7 +142,9 @@ namespace GameFramework
                 }
             }
 
-            MethodInfo methodInfo = type.GetMethod(method, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, parTypes.ToArray(), null);
+            MethodInfo methodInfo = parTypes.Contains(null)
+                ? FindMethod(type, method, parTypes, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                : type.GetMethod(method, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, parTypes.ToArray(), null);
             if (methodInfo != null)
             {
                 ResultTemp = methodInfo.Invoke(null, parameters);
@@ -150,6 +154,30 @@ namespace GameFramework
 
             return false;
 
+        }
+
+        private static MethodInfo FindMethod(Type type, string method, List<Type> parTypes, BindingFlags flags)
+        {
+            return type.GetMethods(flags).FirstOrDefault(m =>
+            {
+                ParameterInfo[] ps = m.GetParameters();
+                if (m.Name != method || ps.Length != parTypes.Count)
+                {
+                    return false;
+                }
+                for (int i = 0; i < ps.Length; i++)
+                {
+                    Type pt = ps[i].ParameterType;
+                    bool ok = parTypes[i] == null
+                        ? (!pt.IsValueType || Nullable.GetUnderlyingType(pt) != null)
+                        : pt.IsAssignableFrom(parTypes[i]);
+                    if (!ok)
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            });
         }
 
         public object GetProperty(object obj, string property)
