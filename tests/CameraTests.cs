@@ -149,6 +149,10 @@ end
             Touch(120, 200, 20, -20);               // a pinch while switched off
             Assert.Equal(11f, cfg.cameraDistance);
             SceneCite.SetJesture(true);
+            SceneCite.disableTouch = true;
+            SceneCite.disableTouch = true;
+            SceneCite.ResetDisableTouch();          // every lock cleared: NGUI takes touches again
+            Assert.True(SceneCite.uiCamera2D.GetComponent<UICamera>().enabled);
 
             SceneCite.CameraResetDefault();
             Assert.Equal((14f, 35f, 0f), (cfg.cameraDistance, cfg.cameraAngle, cfg.cameraLensRotation));

@@ -138,9 +138,9 @@ namespace GameFramework
         }
         public static void ResetDisableTouch()
         {
-            // This does not update the event system, so touch stays disabled until the next
-            // disableTouch assignment.
+            // This clears every lock and updates the event system so touch is enabled again.
             _disableTimes = 0;
+            _AdjustEventSystem();
         }
 
         public static void EnableCameraOpreate(bool val)
