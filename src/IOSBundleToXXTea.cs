@@ -74,9 +74,13 @@ public class IOSBundleToXXTea
             {
                 string filePath = prefixStr + name;
                 string path = Path.Combine(bundlePath, filePath);
+                if (Path.GetFullPath(path) == Path.GetFullPath(fullName))
+                {
+                    continue;
+                }
                 byte[] bytes = File.ReadAllBytes(fullName);
                 FileTool.WriteBytesToFile(path, bytes, false);
-                if (!Path.GetFullPath(path).Equals(fullName)) fileSystemInfo.Delete();
+                fileSystemInfo.Delete();
             }
         }
     }
@@ -116,7 +120,10 @@ public class IOSBundleToXXTea
             {
                 DirectoryInfo directoryInfo = new DirectoryInfo(oldPath);
                 EncryptWithFileInfo(directoryInfo.GetFileSystemInfos());
-                directoryInfo.Delete();
+                if (AssetConst.IOS_Assets_ChangeName)
+                {
+                    directoryInfo.Delete();
+                }
             }
             else if (fileSystemInfo is FileInfo)
             {
@@ -193,9 +200,9 @@ public class IOSBundleToXXTea
             else if (fileSystemInfo is FileInfo)
             {
                 // Assumes every name is longer than nameCount; the prefix serves as the key and
-                // the last nameCount characters become the output name.
+                // the rest of the name after the prefix becomes the output name.
                 string randStr = name.Substring(0, nameCount);
-                string new_key = name.Substring(name.Length - randStr.Length);
+                string new_key = name.Substring(randStr.Length);
                 string oldName = fullName.Substring(0, fullName.Length - name.Length) + new_key;
                 byte[] buffer = File.ReadAllBytes(fullName);
                 byte[] key = Encoding.Default.GetBytes(randStr);
