@@ -272,6 +272,13 @@ public class ParticleSystemClipperTwoResourcesMgr
                 }
             }
         }
+        foreach (Material cachedMat in mDynamicMats.Values)
+        {
+            if (cachedMat != null)
+            {
+                NGUITools.DestroyImmediate(cachedMat);
+            }
+        }
         mDynamicMats.Clear();
         originDynamicMats.Clear();
         renders.Clear();
