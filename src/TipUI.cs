@@ -39,6 +39,10 @@ public class TipUI
             }
 
             int logFlg = 0;
+            if (_tipUI)
+            {
+                GameObject.Destroy(_tipUI);
+            }
             _tipUI = GameObject.Instantiate(prefab, GameFramework.SceneCite.uiLayer2D) as GameObject;
             // The prefab must contain trsContent with tip, btn_close, btn_ok and txt_title, or
             // Find returns null and this throws.

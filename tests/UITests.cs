@@ -264,6 +264,12 @@ end
             Frames(1);
             Assert.True(tip == null);
             Assert.Equal(1, Count("tip ok"));
+
+            Lua("ShowTip", false);
+            Lua("ShowTip", false);                  // again while the first is loading
+            Assert.NotNull(Shown());
+            Frames(1);
+            Assert.Single(SceneCite.uiLayer2D.Cast<Transform>(), t => t.name == "UI_SysTipPanel(Clone)");
         }
 
         [Fact]
