@@ -344,11 +344,11 @@ public class UIScrollGrid : MonoBehaviour
 				if (Mathf.CeilToInt((float)_iCurrentNums / _gridSize.x) - 1 == Mathf.CeilToInt((float)(_iCurrentNums - 1) / _gridSize.x))
 				{
 					Vector3 localPosition = _panel.transform.localPosition;
-					localPosition.x -= _itemSize.x + _spaceSize.x;
+					localPosition.x += _itemSize.x + _spaceSize.x;
 					_panel.transform.localPosition = localPosition;
 					Vector2 clipOffset = _panel.clipOffset;
 					float x = clipOffset.x;
-					x += _itemSize.x + _spaceSize.x;
+					x -= _itemSize.x + _spaceSize.x;
 					clipOffset.x = x;
 					_panel.clipOffset = clipOffset;
 				}
