@@ -37,4 +37,12 @@ public class UvAnimation : MonoBehaviour {
             material.mainTextureOffset = v2;
         }
     }
+
+    void OnDestroy()
+    {
+        if (_material != null)
+        {
+            Destroy(_material);
+        }
+    }
 }
