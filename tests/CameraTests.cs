@@ -149,9 +149,14 @@ end
             Touch(120, 200, 20, -20);               // a pinch while switched off
             Assert.Equal(11f, cfg.cameraDistance);
             SceneCite.SetJesture(true);
+            SceneCite.disableTouch = true;
+            SceneCite.disableTouch = true;
+            SceneCite.ResetDisableTouch();          // every lock cleared: NGUI takes touches again
+            Assert.True(SceneCite.uiCamera2D.GetComponent<UICamera>().enabled);
 
             SceneCite.CameraResetDefault();
             Assert.Equal((14f, 35f, 0f), (cfg.cameraDistance, cfg.cameraAngle, cfg.cameraLensRotation));
+            Assert.Equal(1, Count("UpdateCameraConfig 14.0 35.0 0.0"));
             Assert.Equal(35f, PlayerPrefs.GetFloat(CameraZoom.CAMERQ_ZOOM_ANGLE));
         }
 
@@ -190,7 +195,7 @@ end
             Assert.Equal(new[] { "CameraBloomGrading_BloomGrading", "CameraGrading_ColorGrading" }, before.Select(x => x.name));
             Assert.Equal(4, before[0].commands.Count(c => c.StartsWith("GetTemporaryRT")));   // Iterations 2 from Lua
             Assert.Equal((1.5f, 1f), (bloomGrading.material.GetFloat("_Saturation"), bloomGrading.material.GetFloat("_UnderwaterEnabled")));
-            Assert.StartsWith("CopyTexture Type CameraTarget", before[1].commands[1]);
+            Assert.StartsWith("Blit Type CameraTarget", before[1].commands[1]);
             Assert.Equal(1f, grading.material.GetFloat("_Contrast"));
             // image effects in component order: gray -> tone -> camera blur -> blur -> screen
             Assert.Equal(1f, gray.material.GetFloat("_grayScale"));
