@@ -756,7 +756,7 @@ public partial class DelegateFactory
     {
         /// <summary>
         /// This part has only the constructor without self. The self constructor and the call
-        /// methods are in the other part of this partial class, in DelegateFactory.6.cs.
+        /// methods are in the other part of this partial class, in DelegateFactory.Events.cs.
         /// </summary>
         public UnityEngine_Camera_CameraCallback_Event(LuaFunction func) : base(func) { }
     }
