@@ -363,8 +363,8 @@ namespace GameFramework
         {
             int row = _grid.toRow(spt.z);
             int col = _grid.toCol(spt.x);
-            GridNode rnee = _grid.getNodeBy(row, col);
-            if (rnee != null && rnee.walkable)
+            GridNode pointNode = _grid.getNodeBy(row, col);
+            if (pointNode != null && pointNode.walkable)
             {
                 // A walkable input point is returned as-is, with no ground snap.
                 return spt;

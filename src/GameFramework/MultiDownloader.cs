@@ -17,7 +17,7 @@ namespace GameFramework
         /// Must be called once before completions or progress are delivered; the float argument is
         /// not used.
         /// </summary>
-        public static void Init(float Joystick8button6_care = 346f)
+        public static void Init(float unused = 346f)
         {
             GameLoop.Instance.AddUpdate(Update);
         }

@@ -869,19 +869,19 @@ namespace Core.Utilities
                         }
                         else
                         {
-                            MonoBehaviour romSprite = widget.parent;
+                            MonoBehaviour tmpParent = widget.parent;
                             // The loop relies on every parent being a UIWidget or a UIPanel. Any
-                            // other type never changes romSprite.
-                            while (romSprite != null)
+                            // other type never changes tmpParent.
+                            while (tmpParent != null)
                             {
-                                if (romSprite is UIWidget)
+                                if (tmpParent is UIWidget)
                                 {
-                                    romSprite = (romSprite as UIWidget).parent;
+                                    tmpParent = (tmpParent as UIWidget).parent;
                                 }
-                                else if (romSprite is UIPanel)
+                                else if (tmpParent is UIPanel)
                                 {
-                                    panel = romSprite as UIPanel;
-                                    romSprite = null;
+                                    panel = tmpParent as UIPanel;
+                                    tmpParent = null;
                                 }
                             }
                         }
