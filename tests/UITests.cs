@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The UI components and localisation (issue 6); the Lua-facing ones run from this Launch.lua.</summary>
+    /// <summary>The UI components and localisation; the Lua-facing ones run from this Launch.lua.</summary>
     public class UITests : GameTest
     {
         const string LaunchLua = @"
