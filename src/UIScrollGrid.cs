@@ -198,9 +198,8 @@ public class UIScrollGrid : MonoBehaviour
 				_itemList.RemoveRange(num2, count2);
 				_itemList.InsertRange(0, range);
 				array2 = range.ToArray();
-				int num3 = count2;
-				array = new int[num3];
-				for (int j = 0; j < num3; j++)
+				array = new int[count2];
+				for (int j = 0; j < count2; j++)
 				{
 					array[j] = j + newFirstItemIndex + 1;
 				}
@@ -229,9 +228,8 @@ public class UIScrollGrid : MonoBehaviour
 				_itemList.RemoveRange(0, count3);
 				_itemList.AddRange(range2);
 				array2 = range2.ToArray();
-				int num5 = count3;
-				array = new int[num5];
-				for (int l = 0; l < num5; l++)
+				array = new int[count3];
+				for (int l = 0; l < count3; l++)
 				{
 					array[l] = l + newFirstItemIndex + num4 + 1;
 				}
