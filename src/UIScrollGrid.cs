@@ -77,11 +77,11 @@ public class UIScrollGrid : MonoBehaviour
 		_tItemRoot = UIUtil.GetChildByName(base.transform, "ROOT");
 		if (_tItemRoot == null)
 		{
-			GameObject gameObject = new GameObject();
-			gameObject.name = "ROOT";
-			gameObject.transform.SetParent(base.transform);
-			gameObject.transform.localScale = Vector3.one;
-			_tItemRoot = gameObject.transform;
+			GameObject root = new GameObject();
+			root.name = "ROOT";
+			root.transform.SetParent(base.transform);
+			root.transform.localScale = Vector3.one;
+			_tItemRoot = root.transform;
 		}
 		UpdateRootPosition();
 	}
@@ -124,8 +124,8 @@ public class UIScrollGrid : MonoBehaviour
 
 	public void UpdateAtNewPosition()
 	{
-		int num = _GetFirstShowIndex(-20);
-		ResetPostion(num, false);
+		int firstShowIndex = _GetFirstShowIndex(-20);
+		ResetPostion(firstShowIndex, false);
 	}
 
 	public void SetData(GameObject itemPrefab, int maxNums, int currentNums, ScrollViewDataChangeUpdate del)
@@ -172,36 +172,36 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			return;
 		}
-		int[] array = null;
-		Transform[] array2 = null;
+		int[] reboundIndices = null;
+		Transform[] reboundViews = null;
 		if (_iCurrentItemIdx > newFirstItemIndex)
 		{
 			// The new window does not overlap the old one, so every view is rebound to the new
 			// range.
 			if (newFirstItemIndex + count <= _iCurrentItemIdx)
 			{
-				array2 = _itemList.ToArray();
-				array = new int[count];
+				reboundViews = _itemList.ToArray();
+				reboundIndices = new int[count];
 				for (int i = 0; i < count; i++)
 				{
-					array[i] = i + newFirstItemIndex + 1;
+					reboundIndices[i] = i + newFirstItemIndex + 1;
 				}
 			}
 			else
 			{
-				// Shift right with overlap: the last count2 views move to the front and show the
-				// new leading entries. The num2 views that stay keep their data and are not
+				// Shift right with overlap: the last movedCount views move to the front and show the
+				// new leading entries. The keptCount views that stay keep their data and are not
 				// refreshed.
-				int num2 = count - (_iCurrentItemIdx - newFirstItemIndex);
-				int count2 = count - num2;
-				List<Transform> range = _itemList.GetRange(num2, count2);
-				_itemList.RemoveRange(num2, count2);
-				_itemList.InsertRange(0, range);
-				array2 = range.ToArray();
-				array = new int[count2];
-				for (int j = 0; j < count2; j++)
+				int keptCount = count - (_iCurrentItemIdx - newFirstItemIndex);
+				int movedCount = count - keptCount;
+				List<Transform> movedViews = _itemList.GetRange(keptCount, movedCount);
+				_itemList.RemoveRange(keptCount, movedCount);
+				_itemList.InsertRange(0, movedViews);
+				reboundViews = movedViews.ToArray();
+				reboundIndices = new int[movedCount];
+				for (int j = 0; j < movedCount; j++)
 				{
-					array[j] = j + newFirstItemIndex + 1;
+					reboundIndices[j] = j + newFirstItemIndex + 1;
 				}
 			}
 		}
@@ -209,29 +209,29 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			if (_iCurrentItemIdx + count <= newFirstItemIndex)
 			{
-				array2 = _itemList.ToArray();
-				// Shift left with overlap: the first count3 views scroll out of the top and move
+				reboundViews = _itemList.ToArray();
+				// Shift left with overlap: the first movedCount views scroll out of the top and move
 				// to the end of the list. They take the data indices just past the views that
 				// stay, so only the moved views are refreshed. Example: count 10, current 0, new 3
-				// gives num4 7 and count3 3, and the moved views get indices 11, 12 and 13.
-				array = new int[count];
+				// gives keptCount 7 and movedCount 3, and the moved views get indices 11, 12 and 13.
+				reboundIndices = new int[count];
 				for (int k = 0; k < count; k++)
 				{
-					array[k] = k + newFirstItemIndex + 1;
+					reboundIndices[k] = k + newFirstItemIndex + 1;
 				}
 			}
 			else
 			{
-				int num4 = count - (newFirstItemIndex - _iCurrentItemIdx);
-				int count3 = count - num4;
-				List<Transform> range2 = _itemList.GetRange(0, count3);
-				_itemList.RemoveRange(0, count3);
-				_itemList.AddRange(range2);
-				array2 = range2.ToArray();
-				array = new int[count3];
-				for (int l = 0; l < count3; l++)
+				int keptCount = count - (newFirstItemIndex - _iCurrentItemIdx);
+				int movedCount = count - keptCount;
+				List<Transform> movedViews = _itemList.GetRange(0, movedCount);
+				_itemList.RemoveRange(0, movedCount);
+				_itemList.AddRange(movedViews);
+				reboundViews = movedViews.ToArray();
+				reboundIndices = new int[movedCount];
+				for (int l = 0; l < movedCount; l++)
 				{
-					array[l] = l + newFirstItemIndex + num4 + 1;
+					reboundIndices[l] = l + newFirstItemIndex + keptCount + 1;
 				}
 			}
 		}
@@ -241,7 +241,7 @@ public class UIScrollGrid : MonoBehaviour
 		_resetActive(newFirstItemIndex, true);
 		if (update)
 		{
-			_updateDataList(array2, array);
+			_updateDataList(reboundViews, reboundIndices);
 		}
 	}
 
@@ -257,9 +257,9 @@ public class UIScrollGrid : MonoBehaviour
 			}
 			if (isInit)
 			{
-				int num = i + newFirstItemIndex;
-				_itemList[i].localPosition = _posList[num];
-				_itemList[i].gameObject.name = "Item" + i + "-" + num;
+				int entryIndex = i + newFirstItemIndex;
+				_itemList[i].localPosition = _posList[entryIndex];
+				_itemList[i].gameObject.name = "Item" + i + "-" + entryIndex;
 			}
 			_itemList[i].gameObject.SetActive(true);
 		}
@@ -353,14 +353,14 @@ public class UIScrollGrid : MonoBehaviour
 			}
 			else if (_scrollView.movement == UIScrollView.Movement.Vertical && Mathf.CeilToInt((float)_iCurrentNums / _gridSize.y) - 1 == Mathf.CeilToInt((float)(_iCurrentNums - 1) / _gridSize.y))
 			{
-				Vector3 localPosition2 = _panel.transform.localPosition;
-				localPosition2.y -= _itemSize.y + _spaceSize.y;
-				_panel.transform.localPosition = localPosition2;
-				Vector2 clipOffset2 = _panel.clipOffset;
-				float y = clipOffset2.y;
+				Vector3 localPosition = _panel.transform.localPosition;
+				localPosition.y -= _itemSize.y + _spaceSize.y;
+				_panel.transform.localPosition = localPosition;
+				Vector2 clipOffset = _panel.clipOffset;
+				float y = clipOffset.y;
 				y += _itemSize.y + _spaceSize.y;
-				clipOffset2.y = y;
-				_panel.clipOffset = clipOffset2;
+				clipOffset.y = y;
+				_panel.clipOffset = clipOffset;
 			}
 		}
 		else
@@ -393,27 +393,27 @@ public class UIScrollGrid : MonoBehaviour
 	/// </summary>
 	private void _removeAndInsert(int removeIndex, int addIndex, bool subCurrentItemIdx = false)
 	{
-		Transform transform = _itemList[removeIndex];
+		Transform movedView = _itemList[removeIndex];
 		int count = _itemList.Count;
 		_itemList.RemoveAt(removeIndex);
-		_itemList.Insert(addIndex, transform);
+		_itemList.Insert(addIndex, movedView);
 		if (subCurrentItemIdx)
 		{
 			_iCurrentItemIdx--;
 		}
-		int num = Math.Min(removeIndex, addIndex);
-		_updatePosition(num, count - num);
-		_updateData(transform, _iCurrentItemIdx + addIndex + 1);
+		int firstSlot = Math.Min(removeIndex, addIndex);
+		_updatePosition(firstSlot, count - firstSlot);
+		_updateData(movedView, _iCurrentItemIdx + addIndex + 1);
 	}
 
 	public void UpdateIndex(int index)
 	{
 		index--;
 		int count = _itemList.Count;
-		int num = index - _iCurrentItemIdx;
-		if (num >= 0 && num < count)
+		int slot = index - _iCurrentItemIdx;
+		if (slot >= 0 && slot < count)
 		{
-			_updateData(_itemList[num], index + 1);
+			_updateData(_itemList[slot], index + 1);
 		}
 	}
 
@@ -430,26 +430,26 @@ public class UIScrollGrid : MonoBehaviour
 			return;
 		}
 		int count = _itemList.Count;
-		int num = _iCurrentItemIdx + count;
-		List<Transform> list = new List<Transform>();
-		int num2 = Math.Max(first, _iCurrentItemIdx);
-		int num3 = 0;
-		for (int i = num2; i < num && i <= last; i++)
+		int windowEnd = _iCurrentItemIdx + count;
+		List<Transform> views = new List<Transform>();
+		int firstVisible = Math.Max(first, _iCurrentItemIdx);
+		int viewCount = 0;
+		for (int i = firstVisible; i < windowEnd && i <= last; i++)
 		{
 			int index = i - _iCurrentItemIdx;
 			Transform item = _itemList[index];
-			list.Add(item);
-			num3++;
+			views.Add(item);
+			viewCount++;
 		}
-		if (list.Count != 0)
+		if (views.Count != 0)
 		{
-			int[] array = new int[num3];
-			while (num3 > 0)
+			int[] dataIndices = new int[viewCount];
+			while (viewCount > 0)
 			{
-				num3--;
-				array[num3] = num2 + num3 + 1;
+				viewCount--;
+				dataIndices[viewCount] = firstVisible + viewCount + 1;
 			}
-			_updateDataList(list.ToArray(), array);
+			_updateDataList(views.ToArray(), dataIndices);
 		}
 	}
 
@@ -474,14 +474,14 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			return;
 		}
-		int result = dataList.Length;
-		for (int i = 0; i < result; i++)
+		int count = dataList.Length;
+		for (int i = 0; i < count; i++)
 		{
-			Transform transform = dataList[i];
+			Transform view = dataList[i];
 			// Every pooled view is registered when _createObject instantiates it, so this lookup
 			// does not miss for views in the pool.
-			int dataIndex = _transform2Index[transform];
-			_dataChangedUpdateDel(transform.gameObject, dataIndexList[i] - 1, dataIndex);
+			int creationId = _transform2Index[view];
+			_dataChangedUpdateDel(view.gameObject, dataIndexList[i] - 1, creationId);
 		}
 	}
 
@@ -511,17 +511,17 @@ public class UIScrollGrid : MonoBehaviour
 
 	private int GetFixedMaxShowNums()
 	{
-		int num = 0;
+		int perLine = 0;
 		if (_scrollView.movement == UIScrollView.Movement.Horizontal)
 		{
-			num = (int)_gridSize.x;
+			perLine = (int)_gridSize.x;
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			num = (int)_gridSize.y;
+			perLine = (int)_gridSize.y;
 		}
 		// Example: 10 entries in a 3-high grid with 12 complete slots gives 12 - (3 - 1) = 10.
-		return _iMaxCompleteShowNums - (num - _iCurrentNums % num);
+		return _iMaxCompleteShowNums - (perLine - _iCurrentNums % perLine);
 	}
 
 	private int _computeIndex(int newFirstItemIndex, int scope)
@@ -564,16 +564,16 @@ public class UIScrollGrid : MonoBehaviour
 	/// </summary>
 	private int _GetFirstShowIndex(int revise = -20)
 	{
-		int num = 0;
+		int firstIndex = 0;
 		if (_scrollView.movement == UIScrollView.Movement.Horizontal)
 		{
-			num = (int)((0f - (_panelPos.x - _panelOrgLocalPos.x + (float)revise) - _spaceSize.x) / (_itemSize.x + _spaceSize.x)) * (int)_gridSize.x;
+			firstIndex = (int)((0f - (_panelPos.x - _panelOrgLocalPos.x + (float)revise) - _spaceSize.x) / (_itemSize.x + _spaceSize.x)) * (int)_gridSize.x;
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			num = (int)((_panelPos.y - _panelOrgLocalPos.y + (float)revise + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) * (int)_gridSize.y;
+			firstIndex = (int)((_panelPos.y - _panelOrgLocalPos.y + (float)revise + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) * (int)_gridSize.y;
 		}
-		return num;
+		return firstIndex;
 	}
 
 	public int GetFirstShowIndex()
@@ -585,34 +585,34 @@ public class UIScrollGrid : MonoBehaviour
 	{
 		// The region is rounded to an even size and the soft-clip border is taken off both sides.
 		// Example: a width of 401 with softness 4 gives 400, then 200 - 4, which is 392.
-		int num = Mathf.RoundToInt(_panel.finalClipRegion.z);
-		if ((num & 1) != 0)
+		int width = Mathf.RoundToInt(_panel.finalClipRegion.z);
+		if ((width & 1) != 0)
 		{
-			num--;
+			width--;
 		}
-		float num2 = (float)num * 0.5f;
-		num2 = Mathf.Round(num2);
+		float halfWidth = (float)width * 0.5f;
+		halfWidth = Mathf.Round(halfWidth);
 		if (_panel.clipping == UIDrawCall.Clipping.SoftClip)
 		{
-			num2 -= _panel.clipSoftness.x;
+			halfWidth -= _panel.clipSoftness.x;
 		}
-		return (int)(num2 * 2f);
+		return (int)(halfWidth * 2f);
 	}
 
 	public int _getViewHeight()
 	{
-		int num = Mathf.RoundToInt(_panel.finalClipRegion.w);
-		if ((num & 1) != 0)
+		int height = Mathf.RoundToInt(_panel.finalClipRegion.w);
+		if ((height & 1) != 0)
 		{
-			num--;
+			height--;
 		}
-		float num2 = (float)num * 0.5f;
-		num2 = Mathf.Round(num2);
+		float halfHeight = (float)height * 0.5f;
+		halfHeight = Mathf.Round(halfHeight);
 		if (_panel.clipping == UIDrawCall.Clipping.SoftClip)
 		{
-			num2 -= _panel.clipSoftness.y;
+			halfHeight -= _panel.clipSoftness.y;
 		}
-		return (int)(num2 * 2f);
+		return (int)(halfHeight * 2f);
 	}
 
 	/// <summary>
@@ -630,13 +630,13 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			// Example: width 392, item 100, space 10, grid 3 gives ceil(402 / 110) + 2 = 6 lines,
 			// which is 18 views.
-			int num = Mathf.CeilToInt(((float)_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x)) + 2;
-			_iMaxShowNums = Mathf.FloorToInt((float)num * _gridSize.x);
+			int lineCount = Mathf.CeilToInt(((float)_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x)) + 2;
+			_iMaxShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.x);
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			int num2 = Mathf.CeilToInt(((float)_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) + 2;
-			_iMaxShowNums = Mathf.FloorToInt((float)num2 * _gridSize.y);
+			int lineCount = Mathf.CeilToInt(((float)_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) + 2;
+			_iMaxShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.y);
 		}
 	}
 
@@ -646,13 +646,13 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			// Counts only the lines that fit fully. With the same numbers this gives floor(402 /
 			// 110) = 3 lines, which is 9 views.
-			int num = Mathf.FloorToInt(((float)_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x));
-			_iMaxCompleteShowNums = Mathf.FloorToInt((float)num * _gridSize.x);
+			int lineCount = Mathf.FloorToInt(((float)_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x));
+			_iMaxCompleteShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.x);
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			int num2 = Mathf.FloorToInt(((float)_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y));
-			_iMaxCompleteShowNums = Mathf.FloorToInt((float)num2 * _gridSize.y);
+			int lineCount = Mathf.FloorToInt(((float)_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y));
+			_iMaxCompleteShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.y);
 		}
 	}
 
@@ -732,22 +732,22 @@ public class UIScrollGrid : MonoBehaviour
 				index = _iCurrentNums - 1;
 			}
 		}
-		Vector3 vector = _panelOrgLocalPos;
+		Vector3 targetPos = _panelOrgLocalPos;
 		if (_scrollView.movement == UIScrollView.Movement.Horizontal)
 		{
-			vector = _getHorizontalPosition(index);
+			targetPos = _getHorizontalPosition(index);
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			vector = _getVerticalPosition(index);
+			targetPos = _getVerticalPosition(index);
 		}
 		if (action)
 		{
-			SpringPanel.Begin(_panel.cachedGameObject, vector, _fAutoVelocity);
+			SpringPanel.Begin(_panel.cachedGameObject, targetPos, _fAutoVelocity);
 		}
 		else
 		{
-			SetTargetPanelPosition(vector);
+			SetTargetPanelPosition(targetPos);
 		}
 	}
 
@@ -799,12 +799,12 @@ public class UIScrollGrid : MonoBehaviour
 
 	private Vector3 _getHorizontalPosition(int index)
 	{
-		int num = _getViewWidth();
-		float num2 = _itemSize.x + _spaceSize.x;
+		int viewWidth = _getViewWidth();
+		float step = _itemSize.x + _spaceSize.x;
 		// Counts the full cells that fit in the view. When they hold all entries, the list never
 		// scrolls, so the target is the origin.
-		int num3 = Mathf.FloorToInt(((float)num + _spaceSize.x) / num2 * (float)(int)_gridSize.x);
-		if (num3 > _iCurrentNums)
+		int fullyShown = Mathf.FloorToInt(((float)viewWidth + _spaceSize.x) / step * (float)(int)_gridSize.x);
+		if (fullyShown > _iCurrentNums)
 		{
 			index = 0;
 		}
@@ -813,23 +813,23 @@ public class UIScrollGrid : MonoBehaviour
 			// Clamps the index so the last line is not pulled past the end of the view. Total
 			// entries are rounded up to whole lines, and the number that fit on screen is
 			// subtracted.
-			index = Math.Min(index, (_iCurrentNums + (int)_gridSize.x - 1) / (int)_gridSize.x * (int)_gridSize.x - num3);
+			index = Math.Min(index, (_iCurrentNums + (int)_gridSize.x - 1) / (int)_gridSize.x * (int)_gridSize.x - fullyShown);
 		}
 		return new Vector3(_panelOrgLocalPos.x - _posList[index].x + _itemSize.x / 2f, _panelOrgLocalPos.y, _panelOrgLocalPos.z);
 	}
 
 	private Vector3 _getVerticalPosition(int index)
 	{
-		int num = _getViewHeight();
-		float num2 = _itemSize.y + _spaceSize.y;
-		int num3 = Mathf.FloorToInt(((float)num + _spaceSize.y) / num2 * (float)(int)_gridSize.y);
-		if (num3 > _iCurrentNums)
+		int viewHeight = _getViewHeight();
+		float step = _itemSize.y + _spaceSize.y;
+		int fullyShown = Mathf.FloorToInt(((float)viewHeight + _spaceSize.y) / step * (float)(int)_gridSize.y);
+		if (fullyShown > _iCurrentNums)
 		{
 			index = 0;
 		}
 		else
 		{
-			index = Math.Min(index, (_iCurrentNums + (int)_gridSize.y - 1) / (int)_gridSize.y * (int)_gridSize.y - num3);
+			index = Math.Min(index, (_iCurrentNums + (int)_gridSize.y - 1) / (int)_gridSize.y * (int)_gridSize.y - fullyShown);
 		}
 		return new Vector3(_panelOrgLocalPos.x, _panelOrgLocalPos.y - _posList[index].y - _itemSize.y / 2f, _panelOrgLocalPos.z);
 	}
@@ -872,52 +872,52 @@ public class UIScrollGrid : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Grows or shrinks the pool to min(num, _iMaxShowNums). Views that are removed go to _tmpList
+	/// Grows or shrinks the pool to min(entryCount, _iMaxShowNums). Views that are removed go to _tmpList
 	/// for reuse.
 	/// </summary>
-	private void _adjustItem(int num)
+	private void _adjustItem(int entryCount)
 	{
 		Init();
 		// Once the list can exceed the view, a drag-finished handler is installed a single time to
 		// spring back past the start edge.
-		if (num > _iMaxShowNums - 2)
+		if (entryCount > _iMaxShowNums - 2)
 		{
 			setDragFinished();
 		}
-		int b = Math.Min(num, _iMaxShowNums);
+		int poolSize = Math.Min(entryCount, _iMaxShowNums);
 		int count = _itemList.Count;
-		int num2 = b - count;
-		if (num2 != 0)
+		int delta = poolSize - count;
+		if (delta != 0)
 		{
-			if (num2 < 0)
+			if (delta < 0)
 			{
-				_removeLast(-num2);
+				_removeLast(-delta);
 			}
 			else
 			{
-				_insertItemList(count, num2);
+				_insertItemList(count, delta);
 			}
 		}
 	}
 
 	private Transform _createObject()
 	{
-		GameObject gameObject;
+		GameObject viewObject;
 		if (_tmpList.Count > 0)
 		{
-			Transform transform = _tmpList[0];
+			Transform pooled = _tmpList[0];
 			_tmpList.RemoveAt(0);
-			gameObject = transform.gameObject;
+			viewObject = pooled.gameObject;
 		}
 		else
 		{
 			// New instances get the next sequential id. Views from _tmpList keep the id they
 			// already have.
-			gameObject = UnityEngine.Object.Instantiate(_gItemPrefab, _tItemRoot);
-			_transform2Index[gameObject.transform] = _transform2IndexCount++;
+			viewObject = UnityEngine.Object.Instantiate(_gItemPrefab, _tItemRoot);
+			_transform2Index[viewObject.transform] = _transform2IndexCount++;
 		}
-		gameObject.SetActive(true);
-		return gameObject.transform;
+		viewObject.SetActive(true);
+		return viewObject.transform;
 	}
 
 	private void _removeObject(Transform ts)
@@ -930,42 +930,42 @@ public class UIScrollGrid : MonoBehaviour
 
 	private void _removeAllObject()
 	{
-		for (int num = _itemList.Count - 1; num >= 0; num--)
+		for (int i = _itemList.Count - 1; i >= 0; i--)
 		{
-			Transform ts = _itemList[num];
+			Transform ts = _itemList[i];
 			_removeObject(ts);
 		}
 		_itemList.Clear();
 	}
 
-	private void _insertItemList(int index, int num)
+	private void _insertItemList(int index, int count)
 	{
-		if (num <= 0)
+		if (count <= 0)
 		{
 			return;
 		}
-		int[] array = new int[num];
-		Transform[] array2 = new Transform[num];
-		for (int i = 0; i < num; i++)
+		int[] dataIndices = new int[count];
+		Transform[] createdViews = new Transform[count];
+		for (int i = 0; i < count; i++)
 		{
-			Transform transform = null;
-			transform = _createObject();
-			transform.localScale = _gItemPrefab.transform.localScale;
-			transform.localPosition = _posList[_iCurrentItemIdx + index + i];
-			_itemList.Insert(index + i, transform);
-			array2[i] = transform;
-			array[i] = _iCurrentItemIdx + index + i + 1;
+			Transform view = null;
+			view = _createObject();
+			view.localScale = _gItemPrefab.transform.localScale;
+			view.localPosition = _posList[_iCurrentItemIdx + index + i];
+			_itemList.Insert(index + i, view);
+			createdViews[i] = view;
+			dataIndices[i] = _iCurrentItemIdx + index + i + 1;
 		}
 		if (_itemCreatedDelForLua != null)
 		{
 			// The array is indexed by creation id and covers every view ever created, including
 			// views in _tmpList.
-			Transform[] array3 = new Transform[_transform2IndexCount];
+			Transform[] viewsById = new Transform[_transform2IndexCount];
 			foreach (KeyValuePair<Transform, int> item in _transform2Index)
 			{
-				array3[item.Value] = item.Key;
+				viewsById[item.Value] = item.Key;
 			}
-			_itemCreatedDelForLua(array3);
+			_itemCreatedDelForLua(viewsById);
 		}
 		_updatePosition(index, _itemList.Count);
 	}
@@ -976,9 +976,9 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			return;
 		}
-		for (int num = count - 1; num >= 0; num--)
+		for (int i = count - 1; i >= 0; i--)
 		{
-			Transform ts = _itemList[num + index];
+			Transform ts = _itemList[i + index];
 			_removeObject(ts);
 		}
 		_itemList.RemoveRange(index, count);
@@ -988,8 +988,8 @@ public class UIScrollGrid : MonoBehaviour
 	private void _updatePosition(int index, int count)
 	{
 		int iCurrentItemIdx = _iCurrentItemIdx;
-		int num = Math.Min(count, _itemList.Count - index);
-		for (int i = 0; i < num; i++)
+		int updateCount = Math.Min(count, _itemList.Count - index);
+		for (int i = 0; i < updateCount; i++)
 		{
 			_itemList[i + index].localPosition = _posList[iCurrentItemIdx + i + index];
 		}
@@ -1035,14 +1035,14 @@ public class UIScrollGrid : MonoBehaviour
 		_tmpList.Clear();
 	}
 
-	private void _removeLast(int num)
+	private void _removeLast(int removeCount)
 	{
 		int count = _itemList.Count;
-		for (int num2 = count - 1; num2 >= count - num; num2--)
+		for (int i = count - 1; i >= count - removeCount; i--)
 		{
-			Transform ts = _itemList[num2];
+			Transform ts = _itemList[i];
 			_removeObject(ts);
-			_itemList.RemoveAt(num2);
+			_itemList.RemoveAt(i);
 		}
 	}
 
@@ -1105,29 +1105,29 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			get
 			{
-				float num = 0f;
-				float num2 = 0f;
+				float x = 0f;
+				float y = 0f;
 				if (_movement == UIScrollView.Movement.Horizontal)
 				{
-					int num3 = i % (int)_gridSize.x;
+					int row = i % (int)_gridSize.x;
 					// Example: grid x 3, item 100, space 10, index 4 gives column 1, so x = 110 +
 					// 50 = 160 and y = (1 - 1) * step = 0.
-					num = (float)Mathf.FloorToInt((float)i / _gridSize.x) * (_itemSize.x + _spaceSize.x) + _itemSize.x / 2f;
-					num2 = ((float)num3 - (_gridSize.x - 1f) / 2f) * (_itemSize.y + _spaceSize.y);
+					x = (float)Mathf.FloorToInt((float)i / _gridSize.x) * (_itemSize.x + _spaceSize.x) + _itemSize.x / 2f;
+					y = ((float)row - (_gridSize.x - 1f) / 2f) * (_itemSize.y + _spaceSize.y);
 				}
 				else if (_movement == UIScrollView.Movement.Vertical)
 				{
-					int num4 = Mathf.FloorToInt((float)i / _gridSize.y);
-					num = ((float)(i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * (_itemSize.x + _spaceSize.x);
-					num2 = (0f - (_itemSize.y + _spaceSize.y)) * (float)num4 - _itemSize.y / 2f;
+					int row = Mathf.FloorToInt((float)i / _gridSize.y);
+					x = ((float)(i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * (_itemSize.x + _spaceSize.x);
+					y = (0f - (_itemSize.y + _spaceSize.y)) * (float)row - _itemSize.y / 2f;
 				}
 				else
 				{
-					int num5 = Mathf.FloorToInt((float)i / _gridSize.y);
-					num = ((float)(i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * _itemSize.x;
-					num2 = _itemSize.y * (float)num5 + _itemSize.y + _spaceSize.y;
+					int row = Mathf.FloorToInt((float)i / _gridSize.y);
+					x = ((float)(i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * _itemSize.x;
+					y = _itemSize.y * (float)row + _itemSize.y + _spaceSize.y;
 				}
-				return new Vector3(num + _x, num2 + _y, 0f);
+				return new Vector3(x + _x, y + _y, 0f);
 			}
 		}
 	}
