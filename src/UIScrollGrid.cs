@@ -339,7 +339,7 @@ public class UIScrollGrid : MonoBehaviour
 				// The condition holds when the removal empties the last column, so the panel and
 				// clipOffset move by one step in opposite directions and the visible area stays
 				// put.
-				if (Mathf.CeilToInt((float)_iCurrentNums / _gridSize.x) - 1 == Mathf.CeilToInt((float)(_iCurrentNums - 1) / _gridSize.x))
+				if (Mathf.CeilToInt(_iCurrentNums / _gridSize.x) - 1 == Mathf.CeilToInt((_iCurrentNums - 1) / _gridSize.x))
 				{
 					Vector3 localPosition = _panel.transform.localPosition;
 					localPosition.x += _itemSize.x + _spaceSize.x;
@@ -351,7 +351,7 @@ public class UIScrollGrid : MonoBehaviour
 					_panel.clipOffset = clipOffset;
 				}
 			}
-			else if (_scrollView.movement == UIScrollView.Movement.Vertical && Mathf.CeilToInt((float)_iCurrentNums / _gridSize.y) - 1 == Mathf.CeilToInt((float)(_iCurrentNums - 1) / _gridSize.y))
+			else if (_scrollView.movement == UIScrollView.Movement.Vertical && Mathf.CeilToInt(_iCurrentNums / _gridSize.y) - 1 == Mathf.CeilToInt((_iCurrentNums - 1) / _gridSize.y))
 			{
 				Vector3 localPosition = _panel.transform.localPosition;
 				localPosition.y -= _itemSize.y + _spaceSize.y;
@@ -567,11 +567,11 @@ public class UIScrollGrid : MonoBehaviour
 		int firstIndex = 0;
 		if (_scrollView.movement == UIScrollView.Movement.Horizontal)
 		{
-			firstIndex = (int)((0f - (_panelPos.x - _panelOrgLocalPos.x + (float)revise) - _spaceSize.x) / (_itemSize.x + _spaceSize.x)) * (int)_gridSize.x;
+			firstIndex = (int)((0f - (_panelPos.x - _panelOrgLocalPos.x + revise) - _spaceSize.x) / (_itemSize.x + _spaceSize.x)) * (int)_gridSize.x;
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			firstIndex = (int)((_panelPos.y - _panelOrgLocalPos.y + (float)revise + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) * (int)_gridSize.y;
+			firstIndex = (int)((_panelPos.y - _panelOrgLocalPos.y + revise + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) * (int)_gridSize.y;
 		}
 		return firstIndex;
 	}
@@ -590,7 +590,7 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			width--;
 		}
-		float halfWidth = (float)width * 0.5f;
+		float halfWidth = width * 0.5f;
 		halfWidth = Mathf.Round(halfWidth);
 		if (_panel.clipping == UIDrawCall.Clipping.SoftClip)
 		{
@@ -606,7 +606,7 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			height--;
 		}
-		float halfHeight = (float)height * 0.5f;
+		float halfHeight = height * 0.5f;
 		halfHeight = Mathf.Round(halfHeight);
 		if (_panel.clipping == UIDrawCall.Clipping.SoftClip)
 		{
@@ -630,13 +630,13 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			// Example: width 392, item 100, space 10, grid 3 gives ceil(402 / 110) + 2 = 6 lines,
 			// which is 18 views.
-			int lineCount = Mathf.CeilToInt(((float)_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x)) + 2;
-			_iMaxShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.x);
+			int lineCount = Mathf.CeilToInt((_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x)) + 2;
+			_iMaxShowNums = Mathf.FloorToInt(lineCount * _gridSize.x);
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			int lineCount = Mathf.CeilToInt(((float)_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) + 2;
-			_iMaxShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.y);
+			int lineCount = Mathf.CeilToInt((_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y)) + 2;
+			_iMaxShowNums = Mathf.FloorToInt(lineCount * _gridSize.y);
 		}
 	}
 
@@ -646,13 +646,13 @@ public class UIScrollGrid : MonoBehaviour
 		{
 			// Counts only the lines that fit fully. With the same numbers this gives floor(402 /
 			// 110) = 3 lines, which is 9 views.
-			int lineCount = Mathf.FloorToInt(((float)_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x));
-			_iMaxCompleteShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.x);
+			int lineCount = Mathf.FloorToInt((_getViewWidth() + _spaceSize.x) / (_itemSize.x + _spaceSize.x));
+			_iMaxCompleteShowNums = Mathf.FloorToInt(lineCount * _gridSize.x);
 		}
 		else if (_scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-			int lineCount = Mathf.FloorToInt(((float)_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y));
-			_iMaxCompleteShowNums = Mathf.FloorToInt((float)lineCount * _gridSize.y);
+			int lineCount = Mathf.FloorToInt((_getViewHeight() + _spaceSize.y) / (_itemSize.y + _spaceSize.y));
+			_iMaxCompleteShowNums = Mathf.FloorToInt(lineCount * _gridSize.y);
 		}
 	}
 
@@ -803,7 +803,7 @@ public class UIScrollGrid : MonoBehaviour
 		float step = _itemSize.x + _spaceSize.x;
 		// Counts the full cells that fit in the view. When they hold all entries, the list never
 		// scrolls, so the target is the origin.
-		int fullyShown = Mathf.FloorToInt(((float)viewWidth + _spaceSize.x) / step * (float)(int)_gridSize.x);
+		int fullyShown = Mathf.FloorToInt((viewWidth + _spaceSize.x) / step * (float)(int)_gridSize.x);
 		if (fullyShown > _iCurrentNums)
 		{
 			index = 0;
@@ -822,7 +822,7 @@ public class UIScrollGrid : MonoBehaviour
 	{
 		int viewHeight = _getViewHeight();
 		float step = _itemSize.y + _spaceSize.y;
-		int fullyShown = Mathf.FloorToInt(((float)viewHeight + _spaceSize.y) / step * (float)(int)_gridSize.y);
+		int fullyShown = Mathf.FloorToInt((viewHeight + _spaceSize.y) / step * (float)(int)_gridSize.y);
 		if (fullyShown > _iCurrentNums)
 		{
 			index = 0;
@@ -1112,20 +1112,20 @@ public class UIScrollGrid : MonoBehaviour
 					int row = i % (int)_gridSize.x;
 					// Example: grid x 3, item 100, space 10, index 4 gives column 1, so x = 110 +
 					// 50 = 160 and y = (1 - 1) * step = 0.
-					x = (float)Mathf.FloorToInt((float)i / _gridSize.x) * (_itemSize.x + _spaceSize.x) + _itemSize.x / 2f;
-					y = ((float)row - (_gridSize.x - 1f) / 2f) * (_itemSize.y + _spaceSize.y);
+					x = Mathf.FloorToInt(i / _gridSize.x) * (_itemSize.x + _spaceSize.x) + _itemSize.x / 2f;
+					y = (row - (_gridSize.x - 1f) / 2f) * (_itemSize.y + _spaceSize.y);
 				}
 				else if (_movement == UIScrollView.Movement.Vertical)
 				{
-					int row = Mathf.FloorToInt((float)i / _gridSize.y);
-					x = ((float)(i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * (_itemSize.x + _spaceSize.x);
-					y = (0f - (_itemSize.y + _spaceSize.y)) * (float)row - _itemSize.y / 2f;
+					int row = Mathf.FloorToInt(i / _gridSize.y);
+					x = ((i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * (_itemSize.x + _spaceSize.x);
+					y = (0f - (_itemSize.y + _spaceSize.y)) * row - _itemSize.y / 2f;
 				}
 				else
 				{
-					int row = Mathf.FloorToInt((float)i / _gridSize.y);
-					x = ((float)(i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * _itemSize.x;
-					y = _itemSize.y * (float)row + _itemSize.y + _spaceSize.y;
+					int row = Mathf.FloorToInt(i / _gridSize.y);
+					x = ((i % (int)_gridSize.y) - (_gridSize.y - 1f) / 2f) * _itemSize.x;
+					y = _itemSize.y * row + _itemSize.y + _spaceSize.y;
 				}
 				return new Vector3(x + _x, y + _y, 0f);
 			}
