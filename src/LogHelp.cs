@@ -165,10 +165,10 @@ public class LogHelp : MonoBehaviour
 
         foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
         {
-            NetworkInterfaceType _type1 = NetworkInterfaceType.Wireless80211;   
-            NetworkInterfaceType _type2 = NetworkInterfaceType.Ethernet;
+            NetworkInterfaceType wirelessType = NetworkInterfaceType.Wireless80211;   
+            NetworkInterfaceType ethernetType = NetworkInterfaceType.Ethernet;
 
-            if ((item.NetworkInterfaceType == _type1 || item.NetworkInterfaceType == _type2) && item.OperationalStatus == OperationalStatus.Up)
+            if ((item.NetworkInterfaceType == wirelessType || item.NetworkInterfaceType == ethernetType) && item.OperationalStatus == OperationalStatus.Up)
             {
            
                 foreach (UnicastIPAddressInformation ip in item.GetIPProperties().UnicastAddresses)

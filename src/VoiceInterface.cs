@@ -343,13 +343,13 @@ public class VoiceInterface : Common.Utils.Tick
         }
         isRecording = false;
         m_voiceengine.StopRecording(false);
-        // The engine fills num2[0] with the file parameter returned as the second string; num1 is
-        // passed in as { 1 }.
-        int[] num1 = new int[1] { 1 };
-        float[] num2 = new float[1];
-        m_voiceengine.GetFileParam(filePath, num1, num2);
+        // The engine fills seconds[0] with the recording's length, returned as the second string; bytes
+        // is passed in as { 1 }.
+        int[] bytes = new int[1] { 1 };
+        float[] seconds = new float[1];
+        m_voiceengine.GetFileParam(filePath, bytes, seconds);
         // Uses the path from the last RecordStart; before any recording filePath is null.
-        return new string[] { filePath, Convert.ToString(num2[0]) };
+        return new string[] { filePath, Convert.ToString(seconds[0]) };
     }
 
     public void UnloadVoice(string filePath)
