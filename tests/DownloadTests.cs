@@ -19,7 +19,7 @@ namespace Tests
     /// <summary>
     /// Loopback HTTP server over a temp folder: answers Range with 206 (or ignores it when told),
     /// 416 past the end, 404 for missing files; logs "path range" per request and the most
-    /// requests seen at once. Delay is waited before each 4 KB piece of a body.
+    /// requests seen at once. Delay is waited before each 4 KB piece of a body; a body is broken off at CutAt.
     /// </summary>
     sealed class FileServer : IDisposable
     {
@@ -27,7 +27,7 @@ namespace Tests
         public readonly string Dir = Directory.CreateTempSubdirectory("http").FullName;
         public readonly string Url;
         public readonly List<string> Requests = new List<string>();
-        public int Delay, MaxInFlight;
+        public int Delay, MaxInFlight, CutAt;
         public bool IgnoreRange;
         int _inFlight;
 
@@ -93,6 +93,11 @@ namespace Tests
                 res.ContentLength64 = to - from + 1;
                 for (long p = from; p <= to; p += 4096)
                 {
+                    if (CutAt > 0 && p >= CutAt)
+                    {
+                        res.Abort();   // the body ends short of its length
+                        return;
+                    }
                     await Task.Delay(Delay);
                     await res.OutputStream.WriteAsync(data, (int)p, (int)Math.Min(4096, to - p + 1));
                 }
@@ -255,6 +260,26 @@ namespace Tests
                 Assert.Equal("/a.bin bytes=300000-", _server.Requests[^1]);
                 Assert.False(File.Exists(Temp(ex + ".bin.tail")));
             }
+        }
+
+        [Fact]
+        public void AWebLoaderReportsABodyBrokenOffAndLoadsAgain()
+        {
+            _server.CutAt = 100000;
+            string path = Temp("a.bin");
+            var loader = new WebLoader { readSleep = 0 };
+            var results = new List<bool>();
+            string error = null;
+            loader.OnUpdateError = e => error = e;
+            for (int round = 1; round <= 2; round++, _server.CutAt = 0)
+            {
+                loader.LoadAssets(_server.Url + "a.bin", path, results.Add, 1024, 0);
+                for (int i = 0; i < 1000 && results.Count < round; i++)
+                    loader.Step();
+            }
+            Assert.Equal(new[] { false, true }, results);
+            Assert.Contains("--read--", error);
+            Assert.Equal(_source, File.ReadAllBytes(path));
         }
 
         [Fact]

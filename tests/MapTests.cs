@@ -69,6 +69,7 @@ function Show(...) local t = {} for i = 1, select('#', ...) do t[i] = str((selec
             Assert.Equal("24,0,17", Lua("T:GetWalkPoint(W(24, 13), 0, 10)"));   // +z up to the wall at z 18
             Assert.Equal("true false", Lua("T:IsPathWalkable(W(21, 11), 0, 5), T:IsPathWalkable(W(22, 12), 0, 10)"));   // the second crosses z 18
             Assert.Equal("24.50 12.04", Lua("('%.2f %.2f'):format(p.x, p.z)", "p = T:GetOffsetEnable(W(24, 12), 90, 0.5)"));
+            Assert.Equal("180 180", Lua("T:GetCanMoveAngel(W(24, 14), 140, 0.5), T:GetCanMoveAngel(W(24, 14), -140, 0.5)"));   // past 135 either way: -z
         }
 
         [Fact]

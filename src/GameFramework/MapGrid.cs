@@ -291,7 +291,7 @@ namespace GameFramework
             {
                 row++;
             }
-            else if (angle < 153f)
+            else if (angle < 135f)
             {
                 col++;
             }

@@ -101,6 +101,7 @@ namespace GameFramework
             _loadGap = loadGap;
             // Kb to bytes: the default 1024 gives a 1,048,576-byte buffer.
             _bufferSize = bufferSize * 1024; // Kb 转成字节
+            _isStart = false;
             if (immediatelyStart)
             {
                 StartLoad();
@@ -205,13 +206,14 @@ namespace GameFramework
                 //断点续传时，如果HttpStatusCode不是206或者200，或者ContentLength<0，说明有问题
                 if (startPos > 0 && _response.StatusCode != HttpStatusCode.PartialContent && _response.StatusCode != HttpStatusCode.OK || countLength < 0)
                 {
+                    // Closed first, so that the open file can be deleted.
+                    Close();
                     if(File.Exists(saveFile))
                     {
                         // The partial file is deleted so the next attempt starts from zero instead
                         // of resuming corrupt data.
                         File.Delete(saveFile);
                     }
-                    Close();
                     Err("--ContentLength=" + countLength + ",fileLen=" + startPos, null, true);
                     
                     return;
@@ -388,6 +390,11 @@ namespace GameFramework
                 {
                     Close();
                     Err("--read--", e);
+                }
+                // A failed read closed the file: Step reports the error.
+                if (error != null)
+                {
+                    return gzipLength;
                 }
                 if (gzipLength > 0)
                 {
