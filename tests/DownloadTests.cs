@@ -19,7 +19,8 @@ namespace Tests
     /// <summary>
     /// Loopback HTTP server over a temp folder: answers Range with 206 (or ignores it when told),
     /// 416 past the end, 404 for missing files; logs "path range" per request and the most
-    /// requests seen at once. Delay is waited before each 4 KB piece of a body; a body is broken off at CutAt.
+    /// requests seen at once. Delay is waited before each 4 KB piece of a body; a body is broken
+    /// off at CutAt.
     /// </summary>
     sealed class FileServer : IDisposable
     {
